@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TLCEditor.Tests
+{
+    /// <summary>
+    /// Starts the program as TLCMain.Main does and reaches the main window's parts by name.
+    /// </summary>
+    public static class TestApp
+    {
+        /// <summary>
+        /// Under dotnet test the exe's folder (Application.StartupPath) is the test host's, so the
+        /// data that ships beside TLCEditor.exe is laid there; shapes saved by earlier runs go.
+        /// </summary>
+        static TestApp()
+        {
+            string sFrom = AppDomain.CurrentDomain.BaseDirectory;
+            string sTo = Application.StartupPath;
+            Directory.CreateDirectory(Path.Combine(sTo, "SpotInfo"));
+            foreach (string sFile in Directory.GetFiles(Path.Combine(sTo, "SpotInfo")))
+            {
+                File.Delete(sFile);
+            }
+            foreach (string sFile in Directory.GetFiles(Path.Combine(sFrom, "SpotInfo")))
+            {
+                File.Copy(sFile, Path.Combine(sTo, "SpotInfo", Path.GetFileName(sFile)), true);
+            }
+            File.Copy(Path.Combine(sFrom, "TLCSettings.xml"), Path.Combine(sTo, "TLCSettings.xml"), true);
+        }
+
+        /// <summary>
+        /// Each start gets an empty per-user folder unless keepSettings asks for the last one.
+        /// </summary>
+        public static fMain start(bool keepSettings = false)
+        {
+            if (!keepSettings)
+            {
+                string sDir = Path.Combine(Path.GetTempPath(), "tlc-test-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(sDir);
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", sDir);
+            }
+            Assert.True(TLCSpotBase.init());
+            TLCUtility.getDefaultInfo(out TLCPlate.default_Plate_Info, out TLCPlate.default_Spot_Info);
+            TLCUtility.getSpotTempInfo(out TLCPlate.templateSpotList);
+            // A window of an earlier test is gone; the new one hands its panel over in its constructor.
+            typeof(TLCPlate).GetField("pPlate", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            return new fMain();
+        }
+
+        /// <summary>
+        /// Runs a test body on its own STA thread, as Windows Forms needs, and rethrows its failure.
+        /// </summary>
+        public static void run(Action body)
+        {
+            Exception failure = null;
+            Thread t = new Thread(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { failure = ex; }
+                finally
+                {
+                    foreach (Form f in new List<Form>(openForms())) f.Dispose();
+                }
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (failure != null)
+            {
+                throw new Exception(failure.Message, failure);
+            }
+        }
+
+        public static T get<T>(object owner, string sName)
+        {
+            FieldInfo fi = owner.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance);
+            return (T)fi.GetValue(owner);
+        }
+
+        public static object call(object owner, string sMethod, params object[] args)
+        {
+            MethodInfo mi = owner.GetType().GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance);
+            return mi.Invoke(owner, args);
+        }
+
+        public static object getStatic(Type t, string sName)
+        {
+            return t.GetField(sName, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        public static List<Form> openForms()
+        {
+            List<Form> list = new List<Form>();
+            foreach (Form f in Application.OpenForms) list.Add(f);
+            return list;
+        }
+
+        public static void pump()
+        {
+            for (int i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Runs an action that opens modal windows. Each window that opens is handed to onOpen
+        /// (which may fill it in) and then closed; the texts of the windows are returned.
+        /// </summary>
+        public static List<string> answer(Action act, Action<Form> onOpen = null)
+        {
+            List<string> texts = new List<string>();
+            List<Form> before = openForms();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 200;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in openForms())
+                {
+                    if (before.Contains(f) || !f.Visible) continue;
+                    texts.Add(windowText(f));
+                    if (onOpen != null) onOpen(f);
+                    if (!f.IsDisposed && f.Visible) f.Close();
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        /// <summary>
+        /// The caption and, for a message box, its message.
+        /// </summary>
+        private static string windowText(Form f)
+        {
+            string s = f.Text;
+            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (fi != null) s += "|" + fi.GetValue(f);
+            return s;
+        }
+    }
+}
