@@ -765,6 +765,8 @@ namespace TLCEditor
             // old spots.
             hSpots = new Hashtable(); 
             hSpots.Clear();
+            // The selection belongs to the old table; a label it names may not be in the new one.
+            Current_Selected_Spot = null;
 
             resetDVList();
         }

@@ -22,6 +22,40 @@ namespace TLCEditor
             this.mnExit = new System.Windows.Forms.ToolStripMenuItem();
             this.mnHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.mnAbout = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnSpot = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnLane = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnUndo = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnNewSpot = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnDelSpot = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnEnlarge = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnShrink = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnRfUp = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnRfDown = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnNextSpot = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnPrevSpot = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnShowRf = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnShowLabel = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnAddLane = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnDelLane = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnDelEmptyLanes = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnSpotSep1 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnSpotSep2 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnSpotSep3 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsUndo = new System.Windows.Forms.ToolStripButton();
+            this.tsNewSpot = new System.Windows.Forms.ToolStripButton();
+            this.tsDelSpot = new System.Windows.Forms.ToolStripButton();
+            this.tsEnlarge = new System.Windows.Forms.ToolStripButton();
+            this.tsShrink = new System.Windows.Forms.ToolStripButton();
+            this.tsRfUp = new System.Windows.Forms.ToolStripButton();
+            this.tsRfDown = new System.Windows.Forms.ToolStripButton();
+            this.tsShowRf = new System.Windows.Forms.ToolStripButton();
+            this.tsShowLabel = new System.Windows.Forms.ToolStripButton();
+            this.tsAddLane = new System.Windows.Forms.ToolStripButton();
+            this.tsDelLane = new System.Windows.Forms.ToolStripButton();
+            this.tsSep1 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsSep2 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsSep3 = new System.Windows.Forms.ToolStripSeparator();
             this.tsMain = new System.Windows.Forms.ToolStrip();
             this.tsNew = new System.Windows.Forms.ToolStripButton();
             this.pnlPlate = new System.Windows.Forms.Panel();
@@ -45,6 +79,9 @@ namespace TLCEditor
             // 
             this.msMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnFile,
+            this.mnEdit,
+            this.mnSpot,
+            this.mnLane,
             this.mnHelp});
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
@@ -78,6 +115,155 @@ namespace TLCEditor
             this.mnExit.Text = "E&xit";
             this.mnExit.Click += new System.EventHandler(this.mnExit_Click);
             // 
+            // mnEdit
+            // 
+            this.mnEdit.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnUndo});
+            this.mnEdit.Name = "mnEdit";
+            this.mnEdit.Text = "&Edit";
+            // 
+            // mnSpot
+            // 
+            this.mnSpot.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnNewSpot,
+            this.mnDelSpot,
+            this.mnSpotSep1,
+            this.mnEnlarge,
+            this.mnShrink,
+            this.mnSpotSep2,
+            this.mnRfUp,
+            this.mnRfDown,
+            this.mnNextSpot,
+            this.mnPrevSpot,
+            this.mnSpotSep3,
+            this.mnShowRf,
+            this.mnShowLabel});
+            this.mnSpot.Name = "mnSpot";
+            this.mnSpot.Text = "&Spot";
+            this.mnSpot.DropDownOpening += new System.EventHandler(this.mnSpot_DropDownOpening);
+            // 
+            // mnLane
+            // 
+            this.mnLane.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnAddLane,
+            this.mnDelLane,
+            this.mnDelEmptyLanes});
+            this.mnLane.Name = "mnLane";
+            this.mnLane.Text = "&Lane";
+            // 
+            // mnUndo
+            // 
+            this.mnUndo.Image = global::TLCEditor.Properties.Resources.undo;
+            this.mnUndo.Name = "mnUndo";
+            this.mnUndo.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Z)));
+            this.mnUndo.Text = "&Undo";
+            this.mnUndo.Click += new System.EventHandler(this.mnUndo_Click);
+            // 
+            // mnNewSpot
+            // 
+            this.mnNewSpot.Image = global::TLCEditor.Properties.Resources.newSpot;
+            this.mnNewSpot.Name = "mnNewSpot";
+            this.mnNewSpot.Text = "&New Spot";
+            this.mnNewSpot.Click += new System.EventHandler(this.mnNewSpot_Click);
+            // 
+            // mnDelSpot
+            // 
+            this.mnDelSpot.Image = global::TLCEditor.Properties.Resources.delSpot;
+            this.mnDelSpot.Name = "mnDelSpot";
+            this.mnDelSpot.Text = "&Delete Spot";
+            this.mnDelSpot.Click += new System.EventHandler(this.mnDelSpot_Click);
+            // 
+            // mnEnlarge
+            // 
+            this.mnEnlarge.Image = global::TLCEditor.Properties.Resources.enlargeSpot;
+            this.mnEnlarge.Name = "mnEnlarge";
+            this.mnEnlarge.Text = "&Enlarge";
+            this.mnEnlarge.Click += new System.EventHandler(this.mnEnlarge_Click);
+            // 
+            // mnShrink
+            // 
+            this.mnShrink.Image = global::TLCEditor.Properties.Resources.shrikSpot;
+            this.mnShrink.Name = "mnShrink";
+            this.mnShrink.Text = "S&hrink";
+            this.mnShrink.Click += new System.EventHandler(this.mnShrink_Click);
+            // 
+            // mnRfUp
+            // 
+            this.mnRfUp.Image = global::TLCEditor.Properties.Resources.RFPlus;
+            this.mnRfUp.Name = "mnRfUp";
+            this.mnRfUp.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Up)));
+            this.mnRfUp.Text = "Rf &Up";
+            this.mnRfUp.Click += new System.EventHandler(this.mnRfUp_Click);
+            // 
+            // mnRfDown
+            // 
+            this.mnRfDown.Image = global::TLCEditor.Properties.Resources.RFSub;
+            this.mnRfDown.Name = "mnRfDown";
+            this.mnRfDown.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Down)));
+            this.mnRfDown.Text = "Rf D&own";
+            this.mnRfDown.Click += new System.EventHandler(this.mnRfDown_Click);
+            // 
+            // mnNextSpot
+            // 
+            this.mnNextSpot.Name = "mnNextSpot";
+            this.mnNextSpot.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Right)));
+            this.mnNextSpot.Text = "Ne&xt Spot";
+            this.mnNextSpot.Click += new System.EventHandler(this.mnNextSpot_Click);
+            // 
+            // mnPrevSpot
+            // 
+            this.mnPrevSpot.Name = "mnPrevSpot";
+            this.mnPrevSpot.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Left)));
+            this.mnPrevSpot.Text = "&Previous Spot";
+            this.mnPrevSpot.Click += new System.EventHandler(this.mnPrevSpot_Click);
+            // 
+            // mnShowRf
+            // 
+            this.mnShowRf.Image = global::TLCEditor.Properties.Resources.showhideRF;
+            this.mnShowRf.Name = "mnShowRf";
+            this.mnShowRf.Text = "Show &Rf";
+            this.mnShowRf.Click += new System.EventHandler(this.mnShowRf_Click);
+            // 
+            // mnShowLabel
+            // 
+            this.mnShowLabel.Image = global::TLCEditor.Properties.Resources.hide_show;
+            this.mnShowLabel.Name = "mnShowLabel";
+            this.mnShowLabel.Text = "Show &Label";
+            this.mnShowLabel.Click += new System.EventHandler(this.mnShowLabel_Click);
+            // 
+            // mnAddLane
+            // 
+            this.mnAddLane.Image = global::TLCEditor.Properties.Resources.newLane;
+            this.mnAddLane.Name = "mnAddLane";
+            this.mnAddLane.Text = "&Add Lane";
+            this.mnAddLane.Click += new System.EventHandler(this.mnAddLane_Click);
+            // 
+            // mnDelLane
+            // 
+            this.mnDelLane.Image = global::TLCEditor.Properties.Resources.delLane;
+            this.mnDelLane.Name = "mnDelLane";
+            this.mnDelLane.Text = "&Delete Lane";
+            this.mnDelLane.Click += new System.EventHandler(this.mnDelLane_Click);
+            // 
+            // mnDelEmptyLanes
+            // 
+            this.mnDelEmptyLanes.Image = global::TLCEditor.Properties.Resources.delLane1;
+            this.mnDelEmptyLanes.Name = "mnDelEmptyLanes";
+            this.mnDelEmptyLanes.Text = "Delete Lanes &without Spots";
+            this.mnDelEmptyLanes.Click += new System.EventHandler(this.mnDelEmptyLanes_Click);
+            // 
+            // mnSpotSep1
+            // 
+            this.mnSpotSep1.Name = "mnSpotSep1";
+            // 
+            // mnSpotSep2
+            // 
+            this.mnSpotSep2.Name = "mnSpotSep2";
+            // 
+            // mnSpotSep3
+            // 
+            this.mnSpotSep3.Name = "mnSpotSep3";
+            // 
             // mnHelp
             // 
             this.mnHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -95,7 +281,21 @@ namespace TLCEditor
             // tsMain
             // 
             this.tsMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsNew});
+            this.tsNew,
+            this.tsSep1,
+            this.tsUndo,
+            this.tsSep2,
+            this.tsNewSpot,
+            this.tsDelSpot,
+            this.tsEnlarge,
+            this.tsShrink,
+            this.tsRfUp,
+            this.tsRfDown,
+            this.tsShowRf,
+            this.tsShowLabel,
+            this.tsSep3,
+            this.tsAddLane,
+            this.tsDelLane});
             this.tsMain.Location = new System.Drawing.Point(0, 24);
             this.tsMain.Name = "tsMain";
             this.tsMain.Size = new System.Drawing.Size(784, 25);
@@ -110,17 +310,129 @@ namespace TLCEditor
             this.tsNew.ToolTipText = "New Plate";
             this.tsNew.Click += new System.EventHandler(this.mnNew_Click);
             // 
+            // tsUndo
+            // 
+            this.tsUndo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsUndo.Image = global::TLCEditor.Properties.Resources.undo;
+            this.tsUndo.Name = "tsUndo";
+            this.tsUndo.Size = new System.Drawing.Size(23, 22);
+            this.tsUndo.ToolTipText = "Undo";
+            this.tsUndo.Click += new System.EventHandler(this.mnUndo_Click);
+            // 
+            // tsNewSpot
+            // 
+            this.tsNewSpot.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsNewSpot.Image = global::TLCEditor.Properties.Resources.newSpot;
+            this.tsNewSpot.Name = "tsNewSpot";
+            this.tsNewSpot.Size = new System.Drawing.Size(23, 22);
+            this.tsNewSpot.ToolTipText = "New Spot";
+            this.tsNewSpot.Click += new System.EventHandler(this.mnNewSpot_Click);
+            // 
+            // tsDelSpot
+            // 
+            this.tsDelSpot.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsDelSpot.Image = global::TLCEditor.Properties.Resources.delSpot;
+            this.tsDelSpot.Name = "tsDelSpot";
+            this.tsDelSpot.Size = new System.Drawing.Size(23, 22);
+            this.tsDelSpot.ToolTipText = "Delete Spot";
+            this.tsDelSpot.Click += new System.EventHandler(this.mnDelSpot_Click);
+            // 
+            // tsEnlarge
+            // 
+            this.tsEnlarge.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsEnlarge.Image = global::TLCEditor.Properties.Resources.enlargeSpot;
+            this.tsEnlarge.Name = "tsEnlarge";
+            this.tsEnlarge.Size = new System.Drawing.Size(23, 22);
+            this.tsEnlarge.ToolTipText = "Enlarge Spot";
+            this.tsEnlarge.Click += new System.EventHandler(this.mnEnlarge_Click);
+            // 
+            // tsShrink
+            // 
+            this.tsShrink.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsShrink.Image = global::TLCEditor.Properties.Resources.shrikSpot;
+            this.tsShrink.Name = "tsShrink";
+            this.tsShrink.Size = new System.Drawing.Size(23, 22);
+            this.tsShrink.ToolTipText = "Shrink Spot";
+            this.tsShrink.Click += new System.EventHandler(this.mnShrink_Click);
+            // 
+            // tsRfUp
+            // 
+            this.tsRfUp.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsRfUp.Image = global::TLCEditor.Properties.Resources.RFPlus;
+            this.tsRfUp.Name = "tsRfUp";
+            this.tsRfUp.Size = new System.Drawing.Size(23, 22);
+            this.tsRfUp.ToolTipText = "Rf Up";
+            this.tsRfUp.Click += new System.EventHandler(this.mnRfUp_Click);
+            // 
+            // tsRfDown
+            // 
+            this.tsRfDown.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsRfDown.Image = global::TLCEditor.Properties.Resources.RFSub;
+            this.tsRfDown.Name = "tsRfDown";
+            this.tsRfDown.Size = new System.Drawing.Size(23, 22);
+            this.tsRfDown.ToolTipText = "Rf Down";
+            this.tsRfDown.Click += new System.EventHandler(this.mnRfDown_Click);
+            // 
+            // tsShowRf
+            // 
+            this.tsShowRf.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsShowRf.Image = global::TLCEditor.Properties.Resources.showhideRF;
+            this.tsShowRf.Name = "tsShowRf";
+            this.tsShowRf.Size = new System.Drawing.Size(23, 22);
+            this.tsShowRf.ToolTipText = "Show/Hide Rf";
+            this.tsShowRf.Click += new System.EventHandler(this.mnShowRf_Click);
+            // 
+            // tsShowLabel
+            // 
+            this.tsShowLabel.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsShowLabel.Image = global::TLCEditor.Properties.Resources.hide_show;
+            this.tsShowLabel.Name = "tsShowLabel";
+            this.tsShowLabel.Size = new System.Drawing.Size(23, 22);
+            this.tsShowLabel.ToolTipText = "Show/Hide Label";
+            this.tsShowLabel.Click += new System.EventHandler(this.mnShowLabel_Click);
+            // 
+            // tsAddLane
+            // 
+            this.tsAddLane.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsAddLane.Image = global::TLCEditor.Properties.Resources.newLane;
+            this.tsAddLane.Name = "tsAddLane";
+            this.tsAddLane.Size = new System.Drawing.Size(23, 22);
+            this.tsAddLane.ToolTipText = "Add Lane";
+            this.tsAddLane.Click += new System.EventHandler(this.mnAddLane_Click);
+            // 
+            // tsDelLane
+            // 
+            this.tsDelLane.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsDelLane.Image = global::TLCEditor.Properties.Resources.delLane;
+            this.tsDelLane.Name = "tsDelLane";
+            this.tsDelLane.Size = new System.Drawing.Size(23, 22);
+            this.tsDelLane.ToolTipText = "Delete Lane";
+            this.tsDelLane.Click += new System.EventHandler(this.mnDelLane_Click);
+            // 
+            // tsSep1
+            // 
+            this.tsSep1.Name = "tsSep1";
+            // 
+            // tsSep2
+            // 
+            this.tsSep2.Name = "tsSep2";
+            // 
+            // tsSep3
+            // 
+            this.tsSep3.Name = "tsSep3";
+            // 
             // pnlPlate
             // 
             this.pnlPlate.BackColor = System.Drawing.Color.White;
             this.pnlPlate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlPlate.Location = new System.Drawing.Point(0, 49);
             this.pnlPlate.Name = "pnlPlate";
-            this.pnlPlate.Size = new System.Drawing.Size(484, 512);
+            this.pnlPlate.Size = new System.Drawing.Size(454, 512);
             this.pnlPlate.TabIndex = 2;
             this.pnlPlate.Paint += new System.Windows.Forms.PaintEventHandler(this.pnlPlate_Paint);
             this.pnlPlate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pnlPlate_MouseDown);
             this.pnlPlate.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pnlPlate_MouseMove);
+            this.pnlPlate.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pnlPlate_MouseUp);
             this.pnlPlate.Resize += new System.EventHandler(this.pnlPlate_Resize);
             // 
             // pnlList
@@ -128,9 +440,9 @@ namespace TLCEditor
             this.pnlList.Controls.Add(this.dvSpotList);
             this.pnlList.Controls.Add(this.dvLaneList);
             this.pnlList.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pnlList.Location = new System.Drawing.Point(484, 49);
+            this.pnlList.Location = new System.Drawing.Point(454, 49);
             this.pnlList.Name = "pnlList";
-            this.pnlList.Size = new System.Drawing.Size(300, 512);
+            this.pnlList.Size = new System.Drawing.Size(330, 512);
             this.pnlList.TabIndex = 3;
             // 
             // dvSpotList
@@ -150,9 +462,12 @@ namespace TLCEditor
             this.dvSpotList.Location = new System.Drawing.Point(0, 0);
             this.dvSpotList.Name = "dvSpotList";
             this.dvSpotList.RowHeadersVisible = false;
-            this.dvSpotList.Size = new System.Drawing.Size(300, 352);
+            this.dvSpotList.Size = new System.Drawing.Size(330, 352);
             this.dvSpotList.TabIndex = 0;
             this.dvSpotList.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dvSpotList_CellClick);
+            this.dvSpotList.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dvSpotList_CellEndEdit);
+            this.dvSpotList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dvSpotList_CellValueChanged);
+            this.dvSpotList.CurrentCellDirtyStateChanged += new System.EventHandler(this.dvList_CurrentCellDirtyStateChanged);
             this.dvSpotList.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dvList_DataError);
             // 
             // colLabel
@@ -198,8 +513,10 @@ namespace TLCEditor
             this.dvLaneList.Location = new System.Drawing.Point(0, 352);
             this.dvLaneList.Name = "dvLaneList";
             this.dvLaneList.RowHeadersVisible = false;
-            this.dvLaneList.Size = new System.Drawing.Size(300, 160);
+            this.dvLaneList.Size = new System.Drawing.Size(330, 160);
             this.dvLaneList.TabIndex = 1;
+            this.dvLaneList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dvLaneList_CellValueChanged);
+            this.dvLaneList.CurrentCellDirtyStateChanged += new System.EventHandler(this.dvList_CurrentCellDirtyStateChanged);
             this.dvLaneList.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dvList_DataError);
             // 
             // colLaneNo
@@ -253,6 +570,40 @@ namespace TLCEditor
         private System.Windows.Forms.ToolStripMenuItem mnAbout;
         private System.Windows.Forms.ToolStrip tsMain;
         private System.Windows.Forms.ToolStripButton tsNew;
+        private System.Windows.Forms.ToolStripMenuItem mnEdit;
+        private System.Windows.Forms.ToolStripMenuItem mnSpot;
+        private System.Windows.Forms.ToolStripMenuItem mnLane;
+        private System.Windows.Forms.ToolStripMenuItem mnUndo;
+        private System.Windows.Forms.ToolStripMenuItem mnNewSpot;
+        private System.Windows.Forms.ToolStripMenuItem mnDelSpot;
+        private System.Windows.Forms.ToolStripMenuItem mnEnlarge;
+        private System.Windows.Forms.ToolStripMenuItem mnShrink;
+        private System.Windows.Forms.ToolStripMenuItem mnRfUp;
+        private System.Windows.Forms.ToolStripMenuItem mnRfDown;
+        private System.Windows.Forms.ToolStripMenuItem mnNextSpot;
+        private System.Windows.Forms.ToolStripMenuItem mnPrevSpot;
+        private System.Windows.Forms.ToolStripMenuItem mnShowRf;
+        private System.Windows.Forms.ToolStripMenuItem mnShowLabel;
+        private System.Windows.Forms.ToolStripMenuItem mnAddLane;
+        private System.Windows.Forms.ToolStripMenuItem mnDelLane;
+        private System.Windows.Forms.ToolStripMenuItem mnDelEmptyLanes;
+        private System.Windows.Forms.ToolStripSeparator mnSpotSep1;
+        private System.Windows.Forms.ToolStripSeparator mnSpotSep2;
+        private System.Windows.Forms.ToolStripSeparator mnSpotSep3;
+        private System.Windows.Forms.ToolStripButton tsUndo;
+        private System.Windows.Forms.ToolStripButton tsNewSpot;
+        private System.Windows.Forms.ToolStripButton tsDelSpot;
+        private System.Windows.Forms.ToolStripButton tsEnlarge;
+        private System.Windows.Forms.ToolStripButton tsShrink;
+        private System.Windows.Forms.ToolStripButton tsRfUp;
+        private System.Windows.Forms.ToolStripButton tsRfDown;
+        private System.Windows.Forms.ToolStripButton tsShowRf;
+        private System.Windows.Forms.ToolStripButton tsShowLabel;
+        private System.Windows.Forms.ToolStripButton tsAddLane;
+        private System.Windows.Forms.ToolStripButton tsDelLane;
+        private System.Windows.Forms.ToolStripSeparator tsSep1;
+        private System.Windows.Forms.ToolStripSeparator tsSep2;
+        private System.Windows.Forms.ToolStripSeparator tsSep3;
         private System.Windows.Forms.Panel pnlPlate;
         private System.Windows.Forms.Panel pnlList;
         private System.Windows.Forms.DataGridView dvSpotList;

@@ -9,6 +9,12 @@ namespace TLCEditor
     /// </summary>
     public partial class fMain : Form
     {
+        // What a mouse drag on the plate moves: a spot label or one of TLCPlate's DESC_ names.
+        private string sDragObj = null;
+        // Where the mouse took hold of a spot (its top) or of the annotation (its corner).
+        private Point ptDragOffset;
+        private bool bDragged = false;
+
         public fMain()
         {
             InitializeComponent();
@@ -23,6 +29,34 @@ namespace TLCEditor
 
             TLCPlate.initPltControls(pnlPlate, dvSpotList, dvLaneList);
             TLCPlate.newPlate();
+            updateItems();
+        }
+
+        /// <summary>
+        /// Enables and checks the commands as the plate and its selected spot allow.
+        /// </summary>
+        private void updateItems()
+        {
+            string sLabel = TLCPlate.getSelectedSpot();
+            bool bSelected = TLCPlate.isLabelExists(sLabel);
+
+            mnUndo.Enabled = tsUndo.Enabled = TLCPlate.isUndoIsUseful();
+
+            mnNewSpot.Enabled = tsNewSpot.Enabled = bSelected && !TLCPlate.canNotAddMoreSpot();
+            mnDelSpot.Enabled = tsDelSpot.Enabled = bSelected && !TLCPlate.canNotDeleteSpot();
+            mnEnlarge.Enabled = tsEnlarge.Enabled = bSelected;
+            mnShrink.Enabled = tsShrink.Enabled = bSelected;
+            mnRfUp.Enabled = tsRfUp.Enabled = bSelected;
+            mnRfDown.Enabled = tsRfDown.Enabled = bSelected;
+            mnNextSpot.Enabled = bSelected;
+            mnPrevSpot.Enabled = bSelected;
+            mnShowRf.Enabled = tsShowRf.Enabled = bSelected;
+            mnShowLabel.Enabled = tsShowLabel.Enabled = bSelected;
+            mnShowRf.Checked = TLCPlate.isSpotShowingRF(sLabel);
+            mnShowLabel.Checked = TLCPlate.isSpotShowingLabel(sLabel);
+
+            mnAddLane.Enabled = tsAddLane.Enabled = !TLCPlate.canNotAddMoreLane();
+            mnDelLane.Enabled = tsDelLane.Enabled = bSelected && !TLCPlate.canNotDelMoreLane();
         }
 
         #region window
@@ -64,15 +98,27 @@ namespace TLCEditor
 
         private void pnlPlate_MouseDown(object sender, MouseEventArgs e)
         {
-            string sLabel = TLCPlate.isInSpot(e.X, e.Y);
-            if (sLabel != null)
+            sDragObj = TLCPlate.findObjectByXY(e.X, e.Y);
+            bDragged = false;
+            if (sDragObj == TLCPlate.DESC_ANNO)
             {
-                TLCPlate.selectASpot(sLabel);
+                ptDragOffset = new Point(e.X - TLCPlate.getAnnoLeft(), e.Y - TLCPlate.getAnnoTop());
+            }
+            else if (TLCPlate.isLabelExists(sDragObj))
+            {
+                TLCPlate.selectASpot(sDragObj);
+                ptDragOffset = new Point(0, e.Y - TLCPlate.getSpotTopByLabel(sDragObj));
+                updateItems();
             }
         }
 
         private void pnlPlate_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Left && sDragObj != null)
+            {
+                dragTo(e.X, e.Y);
+                return;
+            }
             // A spot whose Rf is hidden shows it while the mouse is over the spot.
             string sLabel = TLCPlate.isInSpot(e.X, e.Y);
             if (sLabel == null)
@@ -84,6 +130,61 @@ namespace TLCEditor
                 TLCPlate.showSpotRf(sLabel);
             }
         }
+        private void dragTo(int x, int y)
+        {
+            bDragged = true;
+            if (sDragObj == TLCPlate.DESC_ANNO)
+            {
+                TLCPlate.moveAnnoByXY(x - ptDragOffset.X, y - ptDragOffset.Y);
+            }
+            else if (sDragObj == TLCPlate.DESC_START || sDragObj == TLCPlate.DESC_END)
+            {
+                // The lines stay getMinSEDistance apart and getPltMinMargin inside the plate.
+                int nMin, nMax;
+                if (sDragObj == TLCPlate.DESC_START)
+                {
+                    nMin = TLCPlate.getEndTop() + TLCPlate.getMinSEDistance();
+                    nMax = pnlPlate.Height - TLCPlate.getPltMinMargin();
+                }
+                else
+                {
+                    nMin = TLCPlate.getPltMinMargin();
+                    nMax = TLCPlate.getStartTop() - TLCPlate.getMinSEDistance();
+                }
+                TLCPlate.setSEPosition(sDragObj, Math.Max(nMin, Math.Min(nMax, y)));
+                TLCPlate.reDrawAll();
+            }
+            else if (sDragObj == TLCPlate.DESC_SIZE_LT || sDragObj == TLCPlate.DESC_SIZE_LB
+                || sDragObj == TLCPlate.DESC_SIZE_RT || sDragObj == TLCPlate.DESC_SIZE_RB)
+            {
+                // The spot keeps its centre, so a corner at the mouse gives twice its distance.
+                string sLabel = TLCPlate.getSelectedSpot();
+                int nWidth = 2 * Math.Abs(x - TLCPlate.getSpotCenteX(sLabel));
+                int nHeight = 2 * Math.Abs(y - TLCPlate.getSpotCenteY(sLabel));
+                TLCPlate.setSpotSize(sLabel, nHeight, nWidth);
+            }
+            else
+            {
+                TLCPlate.moveASpotByTopLane(sDragObj, y - ptDragOffset.Y, TLCPlate.getLaneNobyX(x));
+                TLCPlate.setNewRfInList(sDragObj);
+            }
+        }
+
+        private void pnlPlate_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (bDragged)
+            {
+                string sLabel = TLCPlate.getSelectedSpot();
+                if (TLCPlate.isLabelExists(sLabel))
+                {
+                    TLCPlate.setSpotInfoToList(sLabel);
+                }
+                TLCPlate.setPlateEdited(true);
+            }
+            sDragObj = null;
+            bDragged = false;
+            updateItems();
+        }
         #endregion
 
         #region lists
@@ -94,6 +195,68 @@ namespace TLCEditor
                 return;
             }
             TLCPlate.selectASpot(TLCPlate.getLabelByDVRowIndex(e.RowIndex));
+            updateItems();
+        }
+
+        private void dvSpotList_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex != 2)
+            {
+                return;
+            }
+            string sLabel = TLCPlate.getLabelByDVRowIndex(e.RowIndex);
+            string sRf = TLCPlate.getRFByDVRowIndex(e.RowIndex);
+            // Text that is not a number is refused: the list shows the spot's Rf again.
+            if (TLCUtility.IsNumeric(sRf))
+            {
+                TLCPlate.moveASpotByRf(sLabel, double.Parse(sRf, System.Globalization.NumberStyles.Any));
+                TLCPlate.setPlateEdited(true);
+            }
+            // The list shows the Rf as the plate keeps it: rounded and within 0..1.
+            TLCPlate.setNewRfInList(sLabel);
+        }
+
+        private void dvSpotList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex != 3)
+            {
+                return;
+            }
+            string sLabel = TLCPlate.getLabelByDVRowIndex(e.RowIndex);
+            string sName = TLCPlate.getNameByDVRowIndex(e.RowIndex);
+            string sOld = TLCPlate.getSpotName(sLabel);
+            if (sName == null || sName == sOld)
+            {
+                return;
+            }
+            // The old name's length keeps room to clear it when the new one is drawn.
+            TLCPlate.setLastSpotName(sOld);
+            TLCPlate.setSpotName(sLabel, sName);
+            TLCPlate.refreshSpot(sLabel);
+            TLCPlate.setPlateEdited(true);
+        }
+
+        private void dvLaneList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex != 1)
+            {
+                return;
+            }
+            int nLaneNo = Convert.ToInt32(dvLaneList[0, e.RowIndex].Value);
+            string sName = (string)dvLaneList[1, e.RowIndex].Value;
+            TLCPlate.setLaneNameToList(nLaneNo, sName);
+            TLCPlate.reDrawLanesName(nLaneNo, sName);
+            TLCPlate.setPlateEdited(true);
+        }
+
+        private void dvList_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            // A name picked from a combo cell takes effect at once, not when the cell is left.
+            DataGridView dv = (DataGridView)sender;
+            if (dv.CurrentCell is DataGridViewComboBoxCell && dv.IsCurrentCellDirty)
+            {
+                dv.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            }
         }
 
         private void dvList_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -107,11 +270,100 @@ namespace TLCEditor
         private void mnNew_Click(object sender, EventArgs e)
         {
             TLCPlate.newPlate();
+            updateItems();
         }
 
         private void mnExit_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        private void mnUndo_Click(object sender, EventArgs e)
+        {
+            TLCPlate.setOperationUndo();
+            updateItems();
+        }
+
+        private void mnSpot_DropDownOpening(object sender, EventArgs e)
+        {
+            updateItems();
+        }
+
+        private void mnNewSpot_Click(object sender, EventArgs e)
+        {
+            TLCPlate.addASpotInSelectedLane();
+            updateItems();
+        }
+
+        private void mnDelSpot_Click(object sender, EventArgs e)
+        {
+            TLCPlate.delASpot();
+            updateItems();
+        }
+
+        private void mnEnlarge_Click(object sender, EventArgs e)
+        {
+            TLCPlate.enLargeSelectedSpot();
+        }
+
+        private void mnShrink_Click(object sender, EventArgs e)
+        {
+            TLCPlate.shrinkSelectedSpot();
+        }
+
+        private void mnRfUp_Click(object sender, EventArgs e)
+        {
+            TLCPlate.moveASpotUp();
+        }
+
+        private void mnRfDown_Click(object sender, EventArgs e)
+        {
+            TLCPlate.moveASpotDown();
+        }
+
+        private void mnNextSpot_Click(object sender, EventArgs e)
+        {
+            TLCPlate.moveToNextSpot();
+            updateItems();
+        }
+
+        private void mnPrevSpot_Click(object sender, EventArgs e)
+        {
+            TLCPlate.moveToPrevSpot();
+            updateItems();
+        }
+
+        private void mnShowRf_Click(object sender, EventArgs e)
+        {
+            TLCPlate.switchSelectedSpotRfShow();
+            updateItems();
+        }
+
+        private void mnShowLabel_Click(object sender, EventArgs e)
+        {
+            TLCPlate.showHideSelectedSpotLabel();
+            updateItems();
+        }
+
+        private void mnAddLane_Click(object sender, EventArgs e)
+        {
+            TLCPlate.addLane();
+            updateItems();
+        }
+
+        private void mnDelLane_Click(object sender, EventArgs e)
+        {
+            TLCPlate.deleteLane();
+            updateItems();
+        }
+
+        private void mnDelEmptyLanes_Click(object sender, EventArgs e)
+        {
+            TLCPlate.deleteNoSpotLanes();
+            // The lanes go without an undo of their own, so an earlier undo no longer fits.
+            TLCPlate.setUndoFlag();
+            TLCPlate.setPlateEdited(true);
+            updateItems();
         }
 
         private void mnAbout_Click(object sender, EventArgs e)
