@@ -56,6 +56,26 @@ namespace TLCEditor
             this.tsSep1 = new System.Windows.Forms.ToolStripSeparator();
             this.tsSep2 = new System.Windows.Forms.ToolStripSeparator();
             this.tsSep3 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnCopySpot = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnPasteSpot = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnPasteProp = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnImportSpot = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnAddTemplate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnEditSep1 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnSpotSep4 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsAddTemplate = new System.Windows.Forms.ToolStripButton();
+            this.tsCopySpot = new System.Windows.Forms.ToolStripButton();
+            this.tsPasteSpot = new System.Windows.Forms.ToolStripButton();
+            this.tsPasteProp = new System.Windows.Forms.ToolStripButton();
+            this.tsSpotType = new System.Windows.Forms.ToolStripSplitButton();
+            this.tsBorderStyle = new System.Windows.Forms.ToolStripComboBox();
+            this.tsFillColor = new System.Windows.Forms.ToolStripComboBox();
+            this.tsGradColor = new System.Windows.Forms.ToolStripComboBox();
+            this.tsTemplate = new System.Windows.Forms.ToolStripComboBox();
+            this.tsSep4 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsSep5 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsSep6 = new System.Windows.Forms.ToolStripSeparator();
+            this.clrDialog = new System.Windows.Forms.ColorDialog();
             this.tsMain = new System.Windows.Forms.ToolStrip();
             this.tsNew = new System.Windows.Forms.ToolStripButton();
             this.pnlPlate = new System.Windows.Forms.Panel();
@@ -118,9 +138,14 @@ namespace TLCEditor
             // mnEdit
             // 
             this.mnEdit.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnUndo});
+            this.mnUndo,
+            this.mnEditSep1,
+            this.mnCopySpot,
+            this.mnPasteSpot,
+            this.mnPasteProp});
             this.mnEdit.Name = "mnEdit";
             this.mnEdit.Text = "&Edit";
+            this.mnEdit.DropDownOpening += new System.EventHandler(this.mnMenu_DropDownOpening);
             // 
             // mnSpot
             // 
@@ -137,10 +162,13 @@ namespace TLCEditor
             this.mnPrevSpot,
             this.mnSpotSep3,
             this.mnShowRf,
-            this.mnShowLabel});
+            this.mnShowLabel,
+            this.mnSpotSep4,
+            this.mnImportSpot,
+            this.mnAddTemplate});
             this.mnSpot.Name = "mnSpot";
             this.mnSpot.Text = "&Spot";
-            this.mnSpot.DropDownOpening += new System.EventHandler(this.mnSpot_DropDownOpening);
+            this.mnSpot.DropDownOpening += new System.EventHandler(this.mnMenu_DropDownOpening);
             // 
             // mnLane
             // 
@@ -264,6 +292,49 @@ namespace TLCEditor
             // 
             this.mnSpotSep3.Name = "mnSpotSep3";
             // 
+            // mnCopySpot
+            // 
+            this.mnCopySpot.Image = global::TLCEditor.Properties.Resources.newSpot2;
+            this.mnCopySpot.Name = "mnCopySpot";
+            this.mnCopySpot.Text = "&Copy Spot";
+            this.mnCopySpot.Click += new System.EventHandler(this.mnCopySpot_Click);
+            // 
+            // mnPasteSpot
+            // 
+            this.mnPasteSpot.Image = global::TLCEditor.Properties.Resources.newSpot3;
+            this.mnPasteSpot.Name = "mnPasteSpot";
+            this.mnPasteSpot.Text = "&Paste Spot";
+            this.mnPasteSpot.Click += new System.EventHandler(this.mnPasteSpot_Click);
+            // 
+            // mnPasteProp
+            // 
+            this.mnPasteProp.Image = global::TLCEditor.Properties.Resources.newSpot4;
+            this.mnPasteProp.Name = "mnPasteProp";
+            this.mnPasteProp.Text = "Paste Spot P&roperties";
+            this.mnPasteProp.Click += new System.EventHandler(this.mnPasteProp_Click);
+            // 
+            // mnImportSpot
+            // 
+            this.mnImportSpot.Image = global::TLCEditor.Properties.Resources.openfile;
+            this.mnImportSpot.Name = "mnImportSpot";
+            this.mnImportSpot.Text = "&Import Spot...";
+            this.mnImportSpot.Click += new System.EventHandler(this.mnImportSpot_Click);
+            // 
+            // mnAddTemplate
+            // 
+            this.mnAddTemplate.Image = global::TLCEditor.Properties.Resources.newSpot1;
+            this.mnAddTemplate.Name = "mnAddTemplate";
+            this.mnAddTemplate.Text = "Add to &Template";
+            this.mnAddTemplate.Click += new System.EventHandler(this.mnAddTemplate_Click);
+            // 
+            // mnEditSep1
+            // 
+            this.mnEditSep1.Name = "mnEditSep1";
+            // 
+            // mnSpotSep4
+            // 
+            this.mnSpotSep4.Name = "mnSpotSep4";
+            // 
             // mnHelp
             // 
             this.mnHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -295,7 +366,19 @@ namespace TLCEditor
             this.tsShowLabel,
             this.tsSep3,
             this.tsAddLane,
-            this.tsDelLane});
+            this.tsDelLane,
+            this.tsSep4,
+            this.tsSpotType,
+            this.tsBorderStyle,
+            this.tsFillColor,
+            this.tsGradColor,
+            this.tsSep5,
+            this.tsTemplate,
+            this.tsAddTemplate,
+            this.tsSep6,
+            this.tsCopySpot,
+            this.tsPasteSpot,
+            this.tsPasteProp});
             this.tsMain.Location = new System.Drawing.Point(0, 24);
             this.tsMain.Name = "tsMain";
             this.tsMain.Size = new System.Drawing.Size(784, 25);
@@ -420,6 +503,91 @@ namespace TLCEditor
             // tsSep3
             // 
             this.tsSep3.Name = "tsSep3";
+            // 
+            // tsAddTemplate
+            // 
+            this.tsAddTemplate.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsAddTemplate.Image = global::TLCEditor.Properties.Resources.newSpot1;
+            this.tsAddTemplate.Name = "tsAddTemplate";
+            this.tsAddTemplate.Size = new System.Drawing.Size(23, 22);
+            this.tsAddTemplate.ToolTipText = "Add to Template";
+            this.tsAddTemplate.Click += new System.EventHandler(this.mnAddTemplate_Click);
+            // 
+            // tsCopySpot
+            // 
+            this.tsCopySpot.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsCopySpot.Image = global::TLCEditor.Properties.Resources.newSpot2;
+            this.tsCopySpot.Name = "tsCopySpot";
+            this.tsCopySpot.Size = new System.Drawing.Size(23, 22);
+            this.tsCopySpot.ToolTipText = "Copy Spot";
+            this.tsCopySpot.Click += new System.EventHandler(this.mnCopySpot_Click);
+            // 
+            // tsPasteSpot
+            // 
+            this.tsPasteSpot.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsPasteSpot.Image = global::TLCEditor.Properties.Resources.newSpot3;
+            this.tsPasteSpot.Name = "tsPasteSpot";
+            this.tsPasteSpot.Size = new System.Drawing.Size(23, 22);
+            this.tsPasteSpot.ToolTipText = "Paste Spot";
+            this.tsPasteSpot.Click += new System.EventHandler(this.mnPasteSpot_Click);
+            // 
+            // tsPasteProp
+            // 
+            this.tsPasteProp.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsPasteProp.Image = global::TLCEditor.Properties.Resources.newSpot4;
+            this.tsPasteProp.Name = "tsPasteProp";
+            this.tsPasteProp.Size = new System.Drawing.Size(23, 22);
+            this.tsPasteProp.ToolTipText = "Paste Spot Properties";
+            this.tsPasteProp.Click += new System.EventHandler(this.mnPasteProp_Click);
+            // 
+            // tsSpotType
+            // 
+            this.tsSpotType.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsSpotType.Name = "tsSpotType";
+            this.tsSpotType.Size = new System.Drawing.Size(36, 22);
+            this.tsSpotType.ToolTipText = "Spot Shape";
+            this.tsSpotType.ButtonClick += new System.EventHandler(this.tsSpotType_Click);
+            this.tsSpotType.DropDownOpening += new System.EventHandler(this.tsSpotType_Click);
+            // 
+            // tsBorderStyle
+            // 
+            this.tsBorderStyle.Name = "tsBorderStyle";
+            this.tsBorderStyle.Size = new System.Drawing.Size(80, 25);
+            this.tsBorderStyle.ToolTipText = "Border Style";
+            this.tsBorderStyle.SelectedIndexChanged += new System.EventHandler(this.tsBorderStyle_SelectedIndexChanged);
+            // 
+            // tsFillColor
+            // 
+            this.tsFillColor.Name = "tsFillColor";
+            this.tsFillColor.Size = new System.Drawing.Size(50, 25);
+            this.tsFillColor.ToolTipText = "Fill Color";
+            this.tsFillColor.SelectedIndexChanged += new System.EventHandler(this.tsFillColor_SelectedIndexChanged);
+            // 
+            // tsGradColor
+            // 
+            this.tsGradColor.Name = "tsGradColor";
+            this.tsGradColor.Size = new System.Drawing.Size(50, 25);
+            this.tsGradColor.ToolTipText = "Gradient Color";
+            this.tsGradColor.SelectedIndexChanged += new System.EventHandler(this.tsGradColor_SelectedIndexChanged);
+            // 
+            // tsTemplate
+            // 
+            this.tsTemplate.Name = "tsTemplate";
+            this.tsTemplate.Size = new System.Drawing.Size(90, 25);
+            this.tsTemplate.ToolTipText = "Spot Template";
+            this.tsTemplate.SelectedIndexChanged += new System.EventHandler(this.tsTemplate_SelectedIndexChanged);
+            // 
+            // tsSep4
+            // 
+            this.tsSep4.Name = "tsSep4";
+            // 
+            // tsSep5
+            // 
+            this.tsSep5.Name = "tsSep5";
+            // 
+            // tsSep6
+            // 
+            this.tsSep6.Name = "tsSep6";
             // 
             // pnlPlate
             // 
@@ -604,6 +772,26 @@ namespace TLCEditor
         private System.Windows.Forms.ToolStripSeparator tsSep1;
         private System.Windows.Forms.ToolStripSeparator tsSep2;
         private System.Windows.Forms.ToolStripSeparator tsSep3;
+        private System.Windows.Forms.ToolStripMenuItem mnCopySpot;
+        private System.Windows.Forms.ToolStripMenuItem mnPasteSpot;
+        private System.Windows.Forms.ToolStripMenuItem mnPasteProp;
+        private System.Windows.Forms.ToolStripMenuItem mnImportSpot;
+        private System.Windows.Forms.ToolStripMenuItem mnAddTemplate;
+        private System.Windows.Forms.ToolStripSeparator mnEditSep1;
+        private System.Windows.Forms.ToolStripSeparator mnSpotSep4;
+        private System.Windows.Forms.ToolStripButton tsAddTemplate;
+        private System.Windows.Forms.ToolStripButton tsCopySpot;
+        private System.Windows.Forms.ToolStripButton tsPasteSpot;
+        private System.Windows.Forms.ToolStripButton tsPasteProp;
+        private System.Windows.Forms.ToolStripSplitButton tsSpotType;
+        private System.Windows.Forms.ToolStripComboBox tsBorderStyle;
+        private System.Windows.Forms.ToolStripComboBox tsFillColor;
+        private System.Windows.Forms.ToolStripComboBox tsGradColor;
+        private System.Windows.Forms.ToolStripComboBox tsTemplate;
+        private System.Windows.Forms.ToolStripSeparator tsSep4;
+        private System.Windows.Forms.ToolStripSeparator tsSep5;
+        private System.Windows.Forms.ToolStripSeparator tsSep6;
+        private System.Windows.Forms.ColorDialog clrDialog;
         private System.Windows.Forms.Panel pnlPlate;
         private System.Windows.Forms.Panel pnlList;
         private System.Windows.Forms.DataGridView dvSpotList;

@@ -14,6 +14,8 @@ namespace TLCEditor
         // Where the mouse took hold of a spot (its top) or of the annotation (its corner).
         private Point ptDragOffset;
         private bool bDragged = false;
+        // The shape list under the toolbar's shape button; it hides itself when left.
+        private frmSpotList frmSpot;
 
         public fMain()
         {
@@ -26,6 +28,15 @@ namespace TLCEditor
             // added by TLCPlate itself.
             colSpotName.Items.AddRange(TLCUtility.getSpotNameList().ToArray());
             colLaneName.Items.AddRange(TLCUtility.getLaneNameList().ToArray());
+
+            // The toolbar's style lists select their first entry while no spot is selected yet,
+            // so that selection changes no spot.
+            TLCUtility.initLineStyleTsCombox(tsBorderStyle.ComboBox);
+            TLCUtility.initColorCombox(tsFillColor.ComboBox);
+            TLCUtility.initColorCombox(tsGradColor.ComboBox);
+            setTemplateCombox(true);
+            frmSpot = new frmSpotList(mnUndo, tsUndo, tsSpotType);
+            frmSpot.Owner = this;
 
             TLCPlate.initPltControls(pnlPlate, dvSpotList, dvLaneList);
             TLCPlate.newPlate();
@@ -54,6 +65,12 @@ namespace TLCEditor
             mnShowLabel.Enabled = tsShowLabel.Enabled = bSelected;
             mnShowRf.Checked = TLCPlate.isSpotShowingRF(sLabel);
             mnShowLabel.Checked = TLCPlate.isSpotShowingLabel(sLabel);
+
+            mnImportSpot.Enabled = bSelected;
+            mnAddTemplate.Enabled = tsAddTemplate.Enabled = bSelected;
+            mnCopySpot.Enabled = tsCopySpot.Enabled = bSelected;
+            mnPasteSpot.Enabled = tsPasteSpot.Enabled = bSelected && TLCPlate.isHaveCopySpot && !TLCPlate.canNotAddMoreSpot();
+            mnPasteProp.Enabled = tsPasteProp.Enabled = bSelected && TLCPlate.isHaveCopySpot;
 
             mnAddLane.Enabled = tsAddLane.Enabled = !TLCPlate.canNotAddMoreLane();
             mnDelLane.Enabled = tsDelLane.Enabled = bSelected && !TLCPlate.canNotDelMoreLane();
@@ -266,6 +283,79 @@ namespace TLCEditor
         }
         #endregion
 
+        #region spot style tools
+        private void tsSpotType_Click(object sender, EventArgs e)
+        {
+            // A click on this button while the list is open closes it; frmSpotList leaves that
+            // click to the button through rButton.
+            Rectangle r = tsMain.RectangleToScreen(tsSpotType.Bounds);
+            frmSpot.rButton = r;
+            if (frmSpot.Visible)
+            {
+                frmSpot.Visible = false;
+                return;
+            }
+            frmSpot.Location = new Point(r.Left, r.Bottom);
+            frmSpot.Show();
+        }
+
+        private void tsBorderStyle_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The list starts at line style 1 (solid); style 0, no border, is not offered here.
+            TLCUtility.setSelectedSpotBorderStyle(tsBorderStyle.SelectedIndex + 1);
+            updateItems();
+        }
+
+        private void tsFillColor_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            TLCUtility.setSelectedSpotFillColor(tsFillColor.SelectedIndex, clrDialog);
+            updateItems();
+        }
+
+        private void tsGradColor_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            TLCUtility.setSelectedSpotGradColor(tsGradColor.SelectedIndex, clrDialog);
+            updateItems();
+        }
+
+        /// <summary>
+        /// bFill fills the list again from TLCPlate.templateSpotList. No entry stays selected,
+        /// so picking the same template or "Maintenance..." again acts again.
+        /// </summary>
+        private void setTemplateCombox(bool bFill)
+        {
+            tsTemplate.SelectedIndexChanged -= tsTemplate_SelectedIndexChanged;
+            if (bFill)
+            {
+                TLCUtility.initSpotTempCombox(tsTemplate.ComboBox);
+            }
+            tsTemplate.SelectedIndex = -1;
+            tsTemplate.SelectedIndexChanged += tsTemplate_SelectedIndexChanged;
+        }
+
+        private void tsTemplate_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int nIndex = tsTemplate.SelectedIndex;
+            if (nIndex < 0)
+            {
+                return;
+            }
+            if (nIndex < TLCPlate.templateSpotList.Count)
+            {
+                TLCPlate.useSpotTemptoSelectedSpot(TLCPlate.templateSpotList[nIndex]);
+                setTemplateCombox(false);
+                updateItems();
+                return;
+            }
+            // The entry after the templates is "Maintenance...".
+            using (dlgSpotTemplate dlg = new dlgSpotTemplate())
+            {
+                dlg.ShowDialog(this);
+            }
+            setTemplateCombox(true);
+        }
+        #endregion
+
         #region menu
         private void mnNew_Click(object sender, EventArgs e)
         {
@@ -284,7 +374,7 @@ namespace TLCEditor
             updateItems();
         }
 
-        private void mnSpot_DropDownOpening(object sender, EventArgs e)
+        private void mnMenu_DropDownOpening(object sender, EventArgs e)
         {
             updateItems();
         }
@@ -364,6 +454,51 @@ namespace TLCEditor
             TLCPlate.setUndoFlag();
             TLCPlate.setPlateEdited(true);
             updateItems();
+        }
+
+        private void mnCopySpot_Click(object sender, EventArgs e)
+        {
+            TLCPlate.setCopySpotinfo();
+            updateItems();
+        }
+
+        private void mnPasteSpot_Click(object sender, EventArgs e)
+        {
+            TLCPlate.pasteSpotInSelectedLane();
+            updateItems();
+        }
+
+        private void mnPasteProp_Click(object sender, EventArgs e)
+        {
+            TLCPlate.pasteSpotPropertyToSelectedSpot();
+            updateItems();
+        }
+
+        private void mnImportSpot_Click(object sender, EventArgs e)
+        {
+            using (frmLoadSpotData frm = new frmLoadSpotData())
+            {
+                if (frm.ShowDialog(this) != DialogResult.OK || frm.sSelID == "")
+                {
+                    return;
+                }
+                // The spot takes the shape and keeps whether it has a border and a fill.
+                TLCPlate.sSpotInfo aSpot = TLCPlate.getSpotInfoByLabel(TLCPlate.getSelectedSpot());
+                TLCUtility.setSelectedSpotType(frm.sSelID, aSpot.nBorderStyle != 0, aSpot.bFill);
+            }
+            updateItems();
+        }
+
+        private void mnAddTemplate_Click(object sender, EventArgs e)
+        {
+            TLCPlate.sSpotInfo aSpot;
+            if (!TLCPlate.getSpotToTemplate(out aSpot))
+            {
+                return;
+            }
+            TLCPlate.templateSpotList.Add(aSpot);
+            TLCUtility.saveSpotInfo(TLCPlate.templateSpotList);
+            setTemplateCombox(true);
         }
 
         private void mnAbout_Click(object sender, EventArgs e)

@@ -49,8 +49,9 @@ namespace TLCEditor.Tests
             Assert.True(TLCSpotBase.init());
             TLCUtility.getDefaultInfo(out TLCPlate.default_Plate_Info, out TLCPlate.default_Spot_Info);
             TLCUtility.getSpotTempInfo(out TLCPlate.templateSpotList);
-            // A window of an earlier test is gone; the new one hands its panel over in its constructor.
+            // A new process starts without the panel and the selection of an earlier test's window.
             typeof(TLCPlate).GetField("pPlate", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(TLCPlate).GetField("Current_Selected_Spot", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             return new fMain();
         }
 
