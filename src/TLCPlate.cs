@@ -2545,10 +2545,9 @@ namespace TLCEditor
 
             DataObject d = new DataObject();
             d.SetData(bitmap);
-            // Passing true keeps the image on the clipboard after the application exits, so the
-            // bitmap can be disposed right afterwards.
+            // Passing true keeps the image on the clipboard after the application exits. The
+            // bitmap stays undisposed: under Mono the clipboard renders it only when it is pasted.
             Clipboard.SetDataObject(d, true);
-            bitmap.Dispose();
             g.Dispose();
             bDrawPlateOnly = false;
         }
@@ -2637,7 +2636,6 @@ namespace TLCEditor
             DataObject d = new DataObject();
             d.SetData(bitmap);
             Clipboard.SetDataObject(d, true);
-            bitmap.Dispose();
         }
 
         public static void savePlateListToFile(string sFileName, ImageFormat iFmt)

@@ -76,6 +76,24 @@ namespace TLCEditor
             this.tsSep5 = new System.Windows.Forms.ToolStripSeparator();
             this.tsSep6 = new System.Windows.Forms.ToolStripSeparator();
             this.clrDialog = new System.Windows.Forms.ColorDialog();
+            this.mnOpen = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnSave = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnSaveAs = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnExport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnCopyPlate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnCopyPlate90 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnCopyPlate270 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnCopyPlateList = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnFileSep2 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnEditSep2 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsOpen = new System.Windows.Forms.ToolStripButton();
+            this.tsSave = new System.Windows.Forms.ToolStripButton();
+            this.tsPrint = new System.Windows.Forms.ToolStripButton();
+            this.tsPrintPreview = new System.Windows.Forms.ToolStripButton();
+            this.tsCopyPlate = new System.Windows.Forms.ToolStripButton();
+            this.pdPlate = new System.Drawing.Printing.PrintDocument();
             this.tsMain = new System.Windows.Forms.ToolStrip();
             this.tsNew = new System.Windows.Forms.ToolStripButton();
             this.pnlPlate = new System.Windows.Forms.Panel();
@@ -112,6 +130,13 @@ namespace TLCEditor
             // 
             this.mnFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnNew,
+            this.mnOpen,
+            this.mnSave,
+            this.mnSaveAs,
+            this.mnExport,
+            this.mnFileSep2,
+            this.mnPrint,
+            this.mnPrintPreview,
             this.mnFileSep1,
             this.mnExit});
             this.mnFile.Name = "mnFile";
@@ -142,7 +167,12 @@ namespace TLCEditor
             this.mnEditSep1,
             this.mnCopySpot,
             this.mnPasteSpot,
-            this.mnPasteProp});
+            this.mnPasteProp,
+            this.mnEditSep2,
+            this.mnCopyPlate,
+            this.mnCopyPlate90,
+            this.mnCopyPlate270,
+            this.mnCopyPlateList});
             this.mnEdit.Name = "mnEdit";
             this.mnEdit.Text = "&Edit";
             this.mnEdit.DropDownOpening += new System.EventHandler(this.mnMenu_DropDownOpening);
@@ -335,6 +365,86 @@ namespace TLCEditor
             // 
             this.mnSpotSep4.Name = "mnSpotSep4";
             // 
+            // mnOpen
+            // 
+            this.mnOpen.Image = global::TLCEditor.Properties.Resources.FileOpen;
+            this.mnOpen.Name = "mnOpen";
+            this.mnOpen.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O)));
+            this.mnOpen.Text = "&Open...";
+            this.mnOpen.Click += new System.EventHandler(this.mnOpen_Click);
+            // 
+            // mnSave
+            // 
+            this.mnSave.Image = global::TLCEditor.Properties.Resources.Filesave;
+            this.mnSave.Name = "mnSave";
+            this.mnSave.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S)));
+            this.mnSave.Text = "&Save";
+            this.mnSave.Click += new System.EventHandler(this.mnSave_Click);
+            // 
+            // mnSaveAs
+            // 
+            this.mnSaveAs.Name = "mnSaveAs";
+            this.mnSaveAs.Text = "Save &As...";
+            this.mnSaveAs.Click += new System.EventHandler(this.mnSaveAs_Click);
+            // 
+            // mnExport
+            // 
+            this.mnExport.Image = global::TLCEditor.Properties.Resources.ExportFile;
+            this.mnExport.Name = "mnExport";
+            this.mnExport.Text = "&Export...";
+            this.mnExport.Click += new System.EventHandler(this.mnExport_Click);
+            // 
+            // mnPrint
+            // 
+            this.mnPrint.Image = global::TLCEditor.Properties.Resources.printFile;
+            this.mnPrint.Name = "mnPrint";
+            this.mnPrint.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.P)));
+            this.mnPrint.Text = "&Print...";
+            this.mnPrint.Click += new System.EventHandler(this.mnPrint_Click);
+            // 
+            // mnPrintPreview
+            // 
+            this.mnPrintPreview.Image = global::TLCEditor.Properties.Resources.printPreview;
+            this.mnPrintPreview.Name = "mnPrintPreview";
+            this.mnPrintPreview.Text = "Print Pre&view...";
+            this.mnPrintPreview.Click += new System.EventHandler(this.mnPrintPreview_Click);
+            // 
+            // mnCopyPlate
+            // 
+            this.mnCopyPlate.Image = global::TLCEditor.Properties.Resources.copyPlate;
+            this.mnCopyPlate.Name = "mnCopyPlate";
+            this.mnCopyPlate.Text = "Copy &Plate";
+            this.mnCopyPlate.Click += new System.EventHandler(this.mnCopyPlate_Click);
+            // 
+            // mnCopyPlate90
+            // 
+            this.mnCopyPlate90.Image = global::TLCEditor.Properties.Resources.copyHorPlate90;
+            this.mnCopyPlate90.Name = "mnCopyPlate90";
+            this.mnCopyPlate90.Text = "Copy Plate Turned &90";
+            this.mnCopyPlate90.Click += new System.EventHandler(this.mnCopyPlate90_Click);
+            // 
+            // mnCopyPlate270
+            // 
+            this.mnCopyPlate270.Image = global::TLCEditor.Properties.Resources.copyHorPlate270;
+            this.mnCopyPlate270.Name = "mnCopyPlate270";
+            this.mnCopyPlate270.Text = "Copy Plate Turned &270";
+            this.mnCopyPlate270.Click += new System.EventHandler(this.mnCopyPlate270_Click);
+            // 
+            // mnCopyPlateList
+            // 
+            this.mnCopyPlateList.Image = global::TLCEditor.Properties.Resources.copyVerPlate;
+            this.mnCopyPlateList.Name = "mnCopyPlateList";
+            this.mnCopyPlateList.Text = "Copy Plate with &Lists";
+            this.mnCopyPlateList.Click += new System.EventHandler(this.mnCopyPlateList_Click);
+            // 
+            // mnFileSep2
+            // 
+            this.mnFileSep2.Name = "mnFileSep2";
+            // 
+            // mnEditSep2
+            // 
+            this.mnEditSep2.Name = "mnEditSep2";
+            // 
             // mnHelp
             // 
             this.mnHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -353,6 +463,11 @@ namespace TLCEditor
             // 
             this.tsMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsNew,
+            this.tsOpen,
+            this.tsSave,
+            this.tsPrint,
+            this.tsPrintPreview,
+            this.tsCopyPlate,
             this.tsSep1,
             this.tsUndo,
             this.tsSep2,
@@ -589,6 +704,56 @@ namespace TLCEditor
             // 
             this.tsSep6.Name = "tsSep6";
             // 
+            // tsOpen
+            // 
+            this.tsOpen.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsOpen.Image = global::TLCEditor.Properties.Resources.FileOpen;
+            this.tsOpen.Name = "tsOpen";
+            this.tsOpen.Size = new System.Drawing.Size(23, 22);
+            this.tsOpen.ToolTipText = "Open";
+            this.tsOpen.Click += new System.EventHandler(this.mnOpen_Click);
+            // 
+            // tsSave
+            // 
+            this.tsSave.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsSave.Image = global::TLCEditor.Properties.Resources.Filesave;
+            this.tsSave.Name = "tsSave";
+            this.tsSave.Size = new System.Drawing.Size(23, 22);
+            this.tsSave.ToolTipText = "Save";
+            this.tsSave.Click += new System.EventHandler(this.mnSave_Click);
+            // 
+            // tsPrint
+            // 
+            this.tsPrint.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsPrint.Image = global::TLCEditor.Properties.Resources.printFile;
+            this.tsPrint.Name = "tsPrint";
+            this.tsPrint.Size = new System.Drawing.Size(23, 22);
+            this.tsPrint.ToolTipText = "Print";
+            this.tsPrint.Click += new System.EventHandler(this.mnPrint_Click);
+            // 
+            // tsPrintPreview
+            // 
+            this.tsPrintPreview.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsPrintPreview.Image = global::TLCEditor.Properties.Resources.printPreview;
+            this.tsPrintPreview.Name = "tsPrintPreview";
+            this.tsPrintPreview.Size = new System.Drawing.Size(23, 22);
+            this.tsPrintPreview.ToolTipText = "Print Preview";
+            this.tsPrintPreview.Click += new System.EventHandler(this.mnPrintPreview_Click);
+            // 
+            // tsCopyPlate
+            // 
+            this.tsCopyPlate.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsCopyPlate.Image = global::TLCEditor.Properties.Resources.copyPlate;
+            this.tsCopyPlate.Name = "tsCopyPlate";
+            this.tsCopyPlate.Size = new System.Drawing.Size(23, 22);
+            this.tsCopyPlate.ToolTipText = "Copy Plate";
+            this.tsCopyPlate.Click += new System.EventHandler(this.mnCopyPlate_Click);
+            // 
+            // pdPlate
+            // 
+            this.pdPlate.DocumentName = "TLC Plate";
+            this.pdPlate.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.pdPlate_PrintPage);
+            // 
             // pnlPlate
             // 
             this.pnlPlate.BackColor = System.Drawing.Color.White;
@@ -792,6 +957,24 @@ namespace TLCEditor
         private System.Windows.Forms.ToolStripSeparator tsSep5;
         private System.Windows.Forms.ToolStripSeparator tsSep6;
         private System.Windows.Forms.ColorDialog clrDialog;
+        private System.Windows.Forms.ToolStripMenuItem mnOpen;
+        private System.Windows.Forms.ToolStripMenuItem mnSave;
+        private System.Windows.Forms.ToolStripMenuItem mnSaveAs;
+        private System.Windows.Forms.ToolStripMenuItem mnExport;
+        private System.Windows.Forms.ToolStripMenuItem mnPrint;
+        private System.Windows.Forms.ToolStripMenuItem mnPrintPreview;
+        private System.Windows.Forms.ToolStripMenuItem mnCopyPlate;
+        private System.Windows.Forms.ToolStripMenuItem mnCopyPlate90;
+        private System.Windows.Forms.ToolStripMenuItem mnCopyPlate270;
+        private System.Windows.Forms.ToolStripMenuItem mnCopyPlateList;
+        private System.Windows.Forms.ToolStripSeparator mnFileSep2;
+        private System.Windows.Forms.ToolStripSeparator mnEditSep2;
+        private System.Windows.Forms.ToolStripButton tsOpen;
+        private System.Windows.Forms.ToolStripButton tsSave;
+        private System.Windows.Forms.ToolStripButton tsPrint;
+        private System.Windows.Forms.ToolStripButton tsPrintPreview;
+        private System.Windows.Forms.ToolStripButton tsCopyPlate;
+        private System.Drawing.Printing.PrintDocument pdPlate;
         private System.Windows.Forms.Panel pnlPlate;
         private System.Windows.Forms.Panel pnlList;
         private System.Windows.Forms.DataGridView dvSpotList;

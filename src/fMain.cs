@@ -1,5 +1,8 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace TLCEditor
@@ -95,6 +98,11 @@ namespace TLCEditor
 
         private void fMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (!askSave())
+            {
+                e.Cancel = true;
+                return;
+            }
             bool bMax = this.WindowState == FormWindowState.Maximized;
             // A maximized or minimized window keeps the size it had before in RestoreBounds.
             Rectangle r = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
@@ -359,8 +367,202 @@ namespace TLCEditor
         #region menu
         private void mnNew_Click(object sender, EventArgs e)
         {
+            if (!askSave())
+            {
+                return;
+            }
             TLCPlate.newPlate();
+            setTitle();
             updateItems();
+        }
+
+        private void mnOpen_Click(object sender, EventArgs e)
+        {
+            if (!askSave())
+            {
+                return;
+            }
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "TLC Files(*.tlc)|*.tlc|All Files(*.*)|*.*";
+                dlg.CheckFileExists = true;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    openFile(dlg.FileName);
+                }
+            }
+        }
+
+        private void openFile(string sFN)
+        {
+            // A file that does not open leaves the plate as it was.
+            if (TLCUtility.openTLCFile(sFN))
+            {
+                TLCUtility.setFilePathInfo(sFN);
+                setTitle();
+            }
+            else
+            {
+                MessageBox.Show("Failed to open file [" + sFN + "]", TLCUtility.getAppName(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            updateItems();
+        }
+
+        private void mnSave_Click(object sender, EventArgs e)
+        {
+            saveFile(false);
+        }
+
+        private void mnSaveAs_Click(object sender, EventArgs e)
+        {
+            saveFile(true);
+        }
+
+        /// <summary>
+        /// Asks to save an edited plate; false means the user cancelled what was about to happen.
+        /// </summary>
+        private bool askSave()
+        {
+            if (!TLCPlate.isPlateEdited())
+            {
+                return true;
+            }
+            DialogResult res = MessageBox.Show("The plate has been changed. Do you want to save it?", TLCUtility.getAppName(), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            if (res == DialogResult.Cancel)
+            {
+                return false;
+            }
+            return res == DialogResult.No || saveFile(false);
+        }
+
+        /// <summary>
+        /// A plate without a file, or Save As, asks for the file first.
+        /// </summary>
+        private bool saveFile(bool bAs)
+        {
+            TLCPlate.endDVEdit();
+            string sFN = TLCUtility.getFileWithPath();
+            if (bAs || TLCUtility.sCurFileName == "")
+            {
+                using (SaveFileDialog dlg = new SaveFileDialog())
+                {
+                    dlg.Filter = "TLC Files(*.tlc)|*.tlc";
+                    dlg.FileName = TLCUtility.sCurFileName == "" ? TLCUtility.sNewFNWhenSave : TLCUtility.sCurFileName;
+                    if (dlg.ShowDialog(this) != DialogResult.OK)
+                    {
+                        return false;
+                    }
+                    sFN = dlg.FileName;
+                }
+            }
+            if (!TLCUtility.saveCurInfoToFile(sFN))
+            {
+                MessageBox.Show("Failed to save file [" + sFN + "]", TLCUtility.getAppName(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            TLCUtility.setFilePathInfo(sFN);
+            TLCPlate.setPlateEdited(false);
+            setTitle();
+            return true;
+        }
+
+        private void setTitle()
+        {
+            this.Text = TLCUtility.getAppName();
+            if (TLCUtility.sCurFileName != "")
+            {
+                this.Text += " - " + TLCUtility.sCurFileName;
+            }
+        }
+
+        private void mnExport_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.Filter = "PNG Files(*.png)|*.png|JPEG Files(*.jpg)|*.jpg|Bitmap Files(*.bmp)|*.bmp";
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    exportFile(dlg.FileName);
+                }
+            }
+        }
+
+        private void exportFile(string sFN)
+        {
+            TLCPlate.endDVEdit();
+            TLCPlate.savePlateListToFile(sFN, getImageFormat(sFN));
+        }
+
+        /// <summary>
+        /// The image format follows the file's extension; PNG unless it is a JPEG or BMP name.
+        /// </summary>
+        private static ImageFormat getImageFormat(string sFileName)
+        {
+            string sExt = Path.GetExtension(sFileName).ToLower();
+            if (sExt == ".jpg" || sExt == ".jpeg")
+            {
+                return ImageFormat.Jpeg;
+            }
+            if (sExt == ".bmp")
+            {
+                return ImageFormat.Bmp;
+            }
+            return ImageFormat.Png;
+        }
+
+        private void mnCopyPlate_Click(object sender, EventArgs e)
+        {
+            TLCPlate.copyPlate();
+        }
+
+        private void mnCopyPlate90_Click(object sender, EventArgs e)
+        {
+            TLCPlate.copyPlateInHor90();
+        }
+
+        private void mnCopyPlate270_Click(object sender, EventArgs e)
+        {
+            TLCPlate.copyPlateInHor270();
+        }
+
+        private void mnCopyPlateList_Click(object sender, EventArgs e)
+        {
+            TLCPlate.copyPlateList();
+        }
+
+        private void mnPrint_Click(object sender, EventArgs e)
+        {
+            using (PrintDialog dlg = new PrintDialog())
+            {
+                dlg.Document = pdPlate;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    pdPlate.Print();
+                }
+            }
+        }
+
+        private void mnPrintPreview_Click(object sender, EventArgs e)
+        {
+            using (PrintPreviewDialog dlg = new PrintPreviewDialog())
+            {
+                dlg.Document = pdPlate;
+                dlg.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// The page holds the plate at its print size in millimetres, fitted to the plate's shape.
+        /// </summary>
+        private void pdPlate_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            Size szPrint = TLCPlate.getPlatePrintSize();
+            // Page units are hundredths of an inch.
+            Size sz = TLCPlate.enlargePlateSize((int)(szPrint.Width * 100 / 25.4), (int)(szPrint.Height * 100 / 25.4));
+            using (Bitmap bmp = TLCPlate.getPlateBitMapOnly())
+            {
+                e.Graphics.DrawImage(bmp, e.MarginBounds.Left, e.MarginBounds.Top, sz.Width, sz.Height);
+            }
         }
 
         private void mnExit_Click(object sender, EventArgs e)

@@ -250,8 +250,8 @@ namespace TLCEditor.Tests
                 click(f, "mnNewSpot");
                 Assert.Equal("D", TLCPlate.getSelectedSpot());
 
-                // New drops the selected spot D with the old plate.
-                click(f, "mnNew");
+                // New drops the selected spot D with the old plate, which is not saved.
+                TestApp.answer(() => click(f, "mnNew"), frm => TestApp.pressButton(frm, "No"));
                 Assert.Equal(3, TLCPlate.getTotalSpotCnt());
                 Assert.Equal("C", TLCPlate.getSelectedSpot());
                 Assert.False(mnUndo.Enabled);

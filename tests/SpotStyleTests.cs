@@ -127,6 +127,8 @@ namespace TLCEditor.Tests
                 texts = TestApp.answer(() => click(f, "mnAddTemplate"));
                 Assert.Contains(texts, s => s.Contains("maximum number [1]"));
                 Assert.Single(TLCPlate.templateSpotList);
+                // The plate itself is not kept; only what the restart reads back counts.
+                TLCPlate.setPlateEdited(false);
                 f.Close();
 
                 TestApp.start(true);
@@ -188,6 +190,8 @@ namespace TLCEditor.Tests
                 Assert.Equal(new[] { 23, 21 }, widths());
                 Assert.Equal(15, TLCPlate.dSpotTempNum);
                 Assert.Equal(3, TestApp.get<ToolStripComboBox>(f, "tsTemplate").Items.Count);
+                // The plate itself is not kept; only what the restart reads back counts.
+                TLCPlate.setPlateEdited(false);
                 f.Close();
 
                 TestApp.start(true);

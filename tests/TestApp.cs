@@ -139,6 +139,23 @@ namespace TLCEditor.Tests
         }
 
         /// <summary>
+        /// Clicks the button with the given text anywhere inside a window.
+        /// </summary>
+        public static bool pressButton(Control root, string sText)
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is Button && c.Text.Replace("&", "") == sText)
+                {
+                    ((Button)c).PerformClick();
+                    return true;
+                }
+                if (pressButton(c, sText)) return true;
+            }
+            return false;
+        }
+
+        /// <summary>
         /// The caption and, for a message box, its message.
         /// </summary>
         private static string windowText(Form f)
