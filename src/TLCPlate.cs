@@ -2043,6 +2043,8 @@ namespace TLCEditor
         {
             //plate info
             pltInfo = default_Plate_Info;
+            // Labels start again at A, whatever plate the defaults were taken from.
+            resetSeed();
 
             //+++++20131223
             aUndoFlag = (int)UNDOFLAG.NOUNDO;
@@ -2195,6 +2197,12 @@ namespace TLCEditor
         private static void setAnnoString(bool bChangeTime)
         {
             string sR = "";
+
+            // A new plate stamps the annotation with the time it was made.
+            if (bChangeTime)
+            {
+                pltInfo.dtTimeStamp = DateTime.Now;
+            }
 
             // Lines appear in a fixed order (time, solvent, detector, user, comment), separated by
             // CRLF, skipping hidden or empty items.

@@ -94,6 +94,22 @@ namespace TLCEditor
             this.tsPrintPreview = new System.Windows.Forms.ToolStripButton();
             this.tsCopyPlate = new System.Windows.Forms.ToolStripButton();
             this.pdPlate = new System.Drawing.Printing.PrintDocument();
+            this.mnPlate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnAnno = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnView = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnSpotProp = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnPlateProp = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnShowAnno = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnHideAnno = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnAnnoProp = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnCustomizeToolbar = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnSpotSep5 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsSpotProp = new System.Windows.Forms.ToolStripButton();
+            this.tsPlateProp = new System.Windows.Forms.ToolStripButton();
+            this.tsShowAnno = new System.Windows.Forms.ToolStripButton();
+            this.tsHideAnno = new System.Windows.Forms.ToolStripButton();
+            this.tsAnnoProp = new System.Windows.Forms.ToolStripButton();
+            this.tsSep7 = new System.Windows.Forms.ToolStripSeparator();
             this.tsMain = new System.Windows.Forms.ToolStrip();
             this.tsNew = new System.Windows.Forms.ToolStripButton();
             this.pnlPlate = new System.Windows.Forms.Panel();
@@ -120,6 +136,9 @@ namespace TLCEditor
             this.mnEdit,
             this.mnSpot,
             this.mnLane,
+            this.mnPlate,
+            this.mnAnno,
+            this.mnView,
             this.mnHelp});
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
@@ -195,7 +214,9 @@ namespace TLCEditor
             this.mnShowLabel,
             this.mnSpotSep4,
             this.mnImportSpot,
-            this.mnAddTemplate});
+            this.mnAddTemplate,
+            this.mnSpotSep5,
+            this.mnSpotProp});
             this.mnSpot.Name = "mnSpot";
             this.mnSpot.Text = "&Spot";
             this.mnSpot.DropDownOpening += new System.EventHandler(this.mnMenu_DropDownOpening);
@@ -445,6 +466,75 @@ namespace TLCEditor
             // 
             this.mnEditSep2.Name = "mnEditSep2";
             // 
+            // mnPlate
+            // 
+            this.mnPlate.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnPlateProp});
+            this.mnPlate.Name = "mnPlate";
+            this.mnPlate.Text = "&Plate";
+            // 
+            // mnAnno
+            // 
+            this.mnAnno.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnShowAnno,
+            this.mnHideAnno,
+            this.mnAnnoProp});
+            this.mnAnno.Name = "mnAnno";
+            this.mnAnno.Text = "&Annotation";
+            this.mnAnno.DropDownOpening += new System.EventHandler(this.mnMenu_DropDownOpening);
+            // 
+            // mnView
+            // 
+            this.mnView.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnCustomizeToolbar});
+            this.mnView.Name = "mnView";
+            this.mnView.Text = "&View";
+            // 
+            // mnSpotProp
+            // 
+            this.mnSpotProp.Image = global::TLCEditor.Properties.Resources.spotProp;
+            this.mnSpotProp.Name = "mnSpotProp";
+            this.mnSpotProp.Text = "&Properties...";
+            this.mnSpotProp.Click += new System.EventHandler(this.mnSpotProp_Click);
+            // 
+            // mnPlateProp
+            // 
+            this.mnPlateProp.Image = global::TLCEditor.Properties.Resources.plateProp;
+            this.mnPlateProp.Name = "mnPlateProp";
+            this.mnPlateProp.Text = "&Properties...";
+            this.mnPlateProp.Click += new System.EventHandler(this.mnPlateProp_Click);
+            // 
+            // mnShowAnno
+            // 
+            this.mnShowAnno.Image = global::TLCEditor.Properties.Resources.newAnno;
+            this.mnShowAnno.Name = "mnShowAnno";
+            this.mnShowAnno.Text = "&Show";
+            this.mnShowAnno.Click += new System.EventHandler(this.mnShowAnno_Click);
+            // 
+            // mnHideAnno
+            // 
+            this.mnHideAnno.Image = global::TLCEditor.Properties.Resources.delAnno;
+            this.mnHideAnno.Name = "mnHideAnno";
+            this.mnHideAnno.Text = "&Hide";
+            this.mnHideAnno.Click += new System.EventHandler(this.mnHideAnno_Click);
+            // 
+            // mnAnnoProp
+            // 
+            this.mnAnnoProp.Image = global::TLCEditor.Properties.Resources.annoProp;
+            this.mnAnnoProp.Name = "mnAnnoProp";
+            this.mnAnnoProp.Text = "&Properties...";
+            this.mnAnnoProp.Click += new System.EventHandler(this.mnAnnoProp_Click);
+            // 
+            // mnCustomizeToolbar
+            // 
+            this.mnCustomizeToolbar.Name = "mnCustomizeToolbar";
+            this.mnCustomizeToolbar.Text = "&Customize Toolbar...";
+            this.mnCustomizeToolbar.Click += new System.EventHandler(this.mnCustomizeToolbar_Click);
+            // 
+            // mnSpotSep5
+            // 
+            this.mnSpotSep5.Name = "mnSpotSep5";
+            // 
             // mnHelp
             // 
             this.mnHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -493,7 +583,13 @@ namespace TLCEditor
             this.tsSep6,
             this.tsCopySpot,
             this.tsPasteSpot,
-            this.tsPasteProp});
+            this.tsPasteProp,
+            this.tsSep7,
+            this.tsSpotProp,
+            this.tsPlateProp,
+            this.tsShowAnno,
+            this.tsHideAnno,
+            this.tsAnnoProp});
             this.tsMain.Location = new System.Drawing.Point(0, 24);
             this.tsMain.Name = "tsMain";
             this.tsMain.Size = new System.Drawing.Size(784, 25);
@@ -749,6 +845,55 @@ namespace TLCEditor
             this.tsCopyPlate.ToolTipText = "Copy Plate";
             this.tsCopyPlate.Click += new System.EventHandler(this.mnCopyPlate_Click);
             // 
+            // tsSpotProp
+            // 
+            this.tsSpotProp.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsSpotProp.Image = global::TLCEditor.Properties.Resources.spotProp;
+            this.tsSpotProp.Name = "tsSpotProp";
+            this.tsSpotProp.Size = new System.Drawing.Size(23, 22);
+            this.tsSpotProp.ToolTipText = "Spot Properties";
+            this.tsSpotProp.Click += new System.EventHandler(this.mnSpotProp_Click);
+            // 
+            // tsPlateProp
+            // 
+            this.tsPlateProp.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsPlateProp.Image = global::TLCEditor.Properties.Resources.plateProp;
+            this.tsPlateProp.Name = "tsPlateProp";
+            this.tsPlateProp.Size = new System.Drawing.Size(23, 22);
+            this.tsPlateProp.ToolTipText = "Plate Properties";
+            this.tsPlateProp.Click += new System.EventHandler(this.mnPlateProp_Click);
+            // 
+            // tsShowAnno
+            // 
+            this.tsShowAnno.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsShowAnno.Image = global::TLCEditor.Properties.Resources.newAnno;
+            this.tsShowAnno.Name = "tsShowAnno";
+            this.tsShowAnno.Size = new System.Drawing.Size(23, 22);
+            this.tsShowAnno.ToolTipText = "Show Annotation";
+            this.tsShowAnno.Click += new System.EventHandler(this.mnShowAnno_Click);
+            // 
+            // tsHideAnno
+            // 
+            this.tsHideAnno.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsHideAnno.Image = global::TLCEditor.Properties.Resources.delAnno;
+            this.tsHideAnno.Name = "tsHideAnno";
+            this.tsHideAnno.Size = new System.Drawing.Size(23, 22);
+            this.tsHideAnno.ToolTipText = "Hide Annotation";
+            this.tsHideAnno.Click += new System.EventHandler(this.mnHideAnno_Click);
+            // 
+            // tsAnnoProp
+            // 
+            this.tsAnnoProp.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsAnnoProp.Image = global::TLCEditor.Properties.Resources.annoProp;
+            this.tsAnnoProp.Name = "tsAnnoProp";
+            this.tsAnnoProp.Size = new System.Drawing.Size(23, 22);
+            this.tsAnnoProp.ToolTipText = "Annotation Properties";
+            this.tsAnnoProp.Click += new System.EventHandler(this.mnAnnoProp_Click);
+            // 
+            // tsSep7
+            // 
+            this.tsSep7.Name = "tsSep7";
+            // 
             // pdPlate
             // 
             this.pdPlate.DocumentName = "TLC Plate";
@@ -975,6 +1120,22 @@ namespace TLCEditor
         private System.Windows.Forms.ToolStripButton tsPrintPreview;
         private System.Windows.Forms.ToolStripButton tsCopyPlate;
         private System.Drawing.Printing.PrintDocument pdPlate;
+        private System.Windows.Forms.ToolStripMenuItem mnPlate;
+        private System.Windows.Forms.ToolStripMenuItem mnAnno;
+        private System.Windows.Forms.ToolStripMenuItem mnView;
+        private System.Windows.Forms.ToolStripMenuItem mnSpotProp;
+        private System.Windows.Forms.ToolStripMenuItem mnPlateProp;
+        private System.Windows.Forms.ToolStripMenuItem mnShowAnno;
+        private System.Windows.Forms.ToolStripMenuItem mnHideAnno;
+        private System.Windows.Forms.ToolStripMenuItem mnAnnoProp;
+        private System.Windows.Forms.ToolStripMenuItem mnCustomizeToolbar;
+        private System.Windows.Forms.ToolStripSeparator mnSpotSep5;
+        private System.Windows.Forms.ToolStripButton tsSpotProp;
+        private System.Windows.Forms.ToolStripButton tsPlateProp;
+        private System.Windows.Forms.ToolStripButton tsShowAnno;
+        private System.Windows.Forms.ToolStripButton tsHideAnno;
+        private System.Windows.Forms.ToolStripButton tsAnnoProp;
+        private System.Windows.Forms.ToolStripSeparator tsSep7;
         private System.Windows.Forms.Panel pnlPlate;
         private System.Windows.Forms.Panel pnlList;
         private System.Windows.Forms.DataGridView dvSpotList;

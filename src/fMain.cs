@@ -44,6 +44,11 @@ namespace TLCEditor
             TLCPlate.initPltControls(pnlPlate, dvSpotList, dvLaneList);
             TLCPlate.newPlate();
             updateItems();
+
+            // The toolbar shows the items the user left visible last time.
+            TLCUtility.initCollectAllToolBarItems(tsMain);
+            TLCUtility.readToolBarInfo();
+            TLCUtility.dispToolBarItems();
         }
 
         /// <summary>
@@ -74,6 +79,13 @@ namespace TLCEditor
             mnCopySpot.Enabled = tsCopySpot.Enabled = bSelected;
             mnPasteSpot.Enabled = tsPasteSpot.Enabled = bSelected && TLCPlate.isHaveCopySpot && !TLCPlate.canNotAddMoreSpot();
             mnPasteProp.Enabled = tsPasteProp.Enabled = bSelected && TLCPlate.isHaveCopySpot;
+
+            mnSpotProp.Enabled = tsSpotProp.Enabled = bSelected;
+
+            bool bAnno = TLCPlate.isAnnoShowing();
+            mnShowAnno.Enabled = tsShowAnno.Enabled = !bAnno;
+            mnHideAnno.Enabled = tsHideAnno.Enabled = bAnno;
+            mnAnnoProp.Enabled = tsAnnoProp.Enabled = bAnno;
 
             mnAddLane.Enabled = tsAddLane.Enabled = !TLCPlate.canNotAddMoreLane();
             mnDelLane.Enabled = tsDelLane.Enabled = bSelected && !TLCPlate.canNotDelMoreLane();
@@ -701,6 +713,61 @@ namespace TLCEditor
             TLCPlate.templateSpotList.Add(aSpot);
             TLCUtility.saveSpotInfo(TLCPlate.templateSpotList);
             setTemplateCombox(true);
+        }
+
+        private void mnSpotProp_Click(object sender, EventArgs e)
+        {
+            using (dlgSpotProp dlg = new dlgSpotProp(clrDialog))
+            {
+                dlg.ShowDialog(this);
+            }
+            updateItems();
+        }
+
+        private void mnPlateProp_Click(object sender, EventArgs e)
+        {
+            using (dlgPlateProp dlg = new dlgPlateProp(clrDialog))
+            {
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    TLCPlate.reDrawAll();
+                    TLCPlate.setPlateEdited(true);
+                }
+            }
+            updateItems();
+        }
+
+        private void mnShowAnno_Click(object sender, EventArgs e)
+        {
+            TLCPlate.showAnno(false);
+            updateItems();
+        }
+
+        private void mnHideAnno_Click(object sender, EventArgs e)
+        {
+            TLCPlate.hideAnno();
+            updateItems();
+        }
+
+        private void mnAnnoProp_Click(object sender, EventArgs e)
+        {
+            using (dlgAnnoProp dlg = new dlgAnnoProp(clrDialog))
+            {
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    TLCPlate.reDrawAll();
+                    TLCPlate.setPlateEdited(true);
+                }
+            }
+            updateItems();
+        }
+
+        private void mnCustomizeToolbar_Click(object sender, EventArgs e)
+        {
+            using (dlgToolBar dlg = new dlgToolBar())
+            {
+                dlg.ShowDialog(this);
+            }
         }
 
         private void mnAbout_Click(object sender, EventArgs e)

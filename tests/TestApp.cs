@@ -120,21 +120,37 @@ namespace TLCEditor.Tests
         {
             List<string> texts = new List<string>();
             List<Form> before = openForms();
+            Exception failure = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 200;
+            // onOpen runs from the window's own queue, not inside the tick, so that a message
+            // box it opens is handled by the next tick.
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in openForms())
                 {
                     if (before.Contains(f) || !f.Visible) continue;
+                    before.Add(f);
                     texts.Add(windowText(f));
-                    if (onOpen != null) onOpen(f);
-                    if (!f.IsDisposed && f.Visible) f.Close();
+                    Form form = f;
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        try
+                        {
+                            if (onOpen != null) onOpen(form);
+                        }
+                        catch (Exception ex)
+                        {
+                            if (failure == null) failure = ex;
+                        }
+                        if (!form.IsDisposed && form.Visible) form.Close();
+                    }));
                 }
             };
             timer.Start();
             try { act(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null) throw failure;
             return texts;
         }
 
