@@ -1664,6 +1664,8 @@ namespace TLCEditor
             {
                 return;
             }
+            // Mono's grid keeps earlier rows selected even with MultiSelect off.
+            dVList.ClearSelection();
             dVList.Rows[iRow].Selected = true;
             displayRowInList(iRow);
         }

@@ -52,8 +52,11 @@ namespace TLCEditor.Tests
                 Assert.Equal("A", TLCPlate.getSelectedSpot());
                 Assert.True(dvSpot.Rows[0].Selected);
 
+                TLCPlate.selectASpot("C");
                 TestApp.call(f, "dvSpotList_CellClick", null, new DataGridViewCellEventArgs(2, 1));
                 Assert.Equal("B", TLCPlate.getSelectedSpot());
+                // The list shows the selected spot's row alone.
+                Assert.Equal(1, dvSpot.SelectedRows.Cast<DataGridViewRow>().Single().Index);
 
                 // Spot B with its Rf hidden shows it under the mouse and hides it again after.
                 TLCPlate.switchSelectedSpotRfShow();
