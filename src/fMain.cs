@@ -103,6 +103,12 @@ namespace TLCEditor
 
         private void fMain_Shown(object sender, EventArgs e)
         {
+            // The spot list highlights its first row when first shown; the selected spot's row is
+            // highlighted again.
+            string sLabel = TLCPlate.getSelectedSpot();
+            TLCPlate.clearSpotSelected();
+            TLCPlate.selectASpot(sLabel);
+
             // The startup screen stays over the main window until its Close button is pressed.
             frmStartup frm = new frmStartup();
             frm.Show(this);
@@ -558,8 +564,12 @@ namespace TLCEditor
         {
             using (PrintPreviewDialog dlg = new PrintPreviewDialog())
             {
+                // Mono's preview leaves its own print controller on the document; the one before
+                // is put back so that later prints go to the printer.
+                PrintController pc = pdPlate.PrintController;
                 dlg.Document = pdPlate;
                 dlg.ShowDialog(this);
+                pdPlate.PrintController = pc;
             }
         }
 

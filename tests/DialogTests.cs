@@ -41,6 +41,7 @@ namespace TLCEditor.Tests
                 var texts = TestApp.answer(() => click(f, "tsAnnoProp"), frm =>
                 {
                     if (!(frm is dlgAnnoProp)) return;
+                    TestApp.get<ComboBox>(frm, "cbSolvent").Text = "Hexane";
                     TestApp.get<TextBox>(frm, "txUser").Text = "Alice";
                     TestApp.get<Button>(frm, "btOk").PerformClick();
                     Assert.True(frm.Visible);
@@ -48,8 +49,20 @@ namespace TLCEditor.Tests
                 Assert.Contains(texts, s => s.Contains("Please input the Ratio value!"));
                 Assert.Equal("", TLCPlate.getPlateInfo().sAnnoUser);
 
+                // One solvent with its ratio, the other rows left empty.
                 TestApp.answer(() => click(f, "mnAnnoProp"), frm =>
                 {
+                    TestApp.get<ComboBox>(frm, "cbSolvent").Text = "Hexane";
+                    TestApp.get<TextBox>(frm, "txRadio1").Text = "3";
+                    TestApp.get<TextBox>(frm, "txUser").Text = "Bob";
+                    TestApp.get<Button>(frm, "btOk").PerformClick();
+                });
+                Assert.Contains("Hexane(3)", TLCPlate.getPlateInfo().sAnnoCurStr);
+
+                TestApp.answer(() => click(f, "mnAnnoProp"), frm =>
+                {
+                    Assert.Equal("", TestApp.get<ComboBox>(frm, "cbSolvent2").Text);
+                    Assert.Equal("", TestApp.get<ComboBox>(frm, "cbSolvent3").Text);
                     Assert.Contains("Ethyl acetate", TestApp.get<ComboBox>(frm, "cbSolvent").Items.Cast<object>());
                     TestApp.get<CheckBox>(frm, "ckShowSolvent").Checked = false;
                     TestApp.get<CheckBox>(frm, "ckShowUser").Checked = true;

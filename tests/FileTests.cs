@@ -224,6 +224,8 @@ namespace TLCEditor.Tests
             TestApp.run(() =>
             {
                 fMain f = shown();
+                // A print preview first leaves later prints going to the printer.
+                TestApp.answer(() => click(f, "mnPrintPreview"));
                 TestApp.answer(() => click(f, "mnPrint"), frm => TestApp.pressButton(frm, "OK"));
             });
             for (int i = 0; i < 100 && (!Directory.Exists(sOut) || Directory.GetFiles(sOut, "*.pdf").Length == nBefore); i++)

@@ -45,6 +45,8 @@ namespace TLCEditor.Tests
                 f.Show();
                 TestApp.pump();
                 DataGridView dvSpot = TestApp.get<DataGridView>(f, "dvSpotList");
+                // From the start the list highlights the selected spot C's row.
+                Assert.Equal(2, dvSpot.SelectedRows.Cast<DataGridViewRow>().Single().Index);
 
                 int x = TLCPlate.getSpotCenteX("A");
                 int y = TLCPlate.getSpotCenteY("A");
