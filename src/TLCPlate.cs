@@ -469,10 +469,9 @@ namespace TLCEditor
         private static Rectangle getSpotRect(string sLabel)
         {
             sSpotInfo s = (sSpotInfo)hSpots[sLabel];
-            // Note that 3 is added to the left and top, not subtracted, so this rectangle starts
-            // slightly inside the spot while its size includes a 3-pixel pad on each side.
-            int l = getSpotLeft(s) - s.nBorderSize + 3;
-            int t = getSpotTop(s) - s.nBorderSize + 3;
+            // The spot with its border and a 3-pixel pad on each side.
+            int l = getSpotLeft(s) - s.nBorderSize - 3;
+            int t = getSpotTop(s) - s.nBorderSize - 3;
             int w = s.nWidth + 2 * (s.nBorderSize + 3);
             int h = s.nHeight + 2 * (s.nBorderSize + 3);
 
@@ -1395,6 +1394,7 @@ namespace TLCEditor
 
             StringFormat format = new StringFormat();
             g.DrawString("Rf=" + getSpotRFString(sLabel), f, myBrush, r.Left, r.Top, format);
+            format.Dispose();
             f.Dispose();
             myBrush.Dispose();
         }
@@ -1415,7 +1415,7 @@ namespace TLCEditor
             {
                 return;
             }
-            if (isRFShowing(lastRfMsg))
+            if (isLabelExists(lastRfMsg) && isRFShowing(lastRfMsg))
             {
                 return;
             }
@@ -2485,6 +2485,8 @@ namespace TLCEditor
             }
 
             setSpotSize(sLabel, hFinal, wFinal);
+            //list
+            setNewImgInList(sLabel);
             //+++++20131030
             setPlateEdited(true);
         }
@@ -3283,6 +3285,7 @@ namespace TLCEditor
                 StringFormat format = new StringFormat();
                 format.Alignment = StringAlignment.Center;
                 g.DrawString(sName, f, myBrush, r, format);
+                format.Dispose();
                 f.Dispose();
                 myBrush.Dispose();
             }

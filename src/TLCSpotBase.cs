@@ -137,7 +137,7 @@ namespace TLCEditor
             sXML += "<?xml version=\"1.0\" encoding=\"utf-8\" ?>" + Environment.NewLine;
             // The ID doubles as the name. With system="no", a reload of this file keys it as
             // "2-LOC_" plus the ID.
-            sXML += "<Spot id=\"" + sID + "\" name=\"" + sID + "\" system=\"no\" tension=\"0\">";
+            sXML += "<Spot id=\"" + System.Security.SecurityElement.Escape(sID) + "\" name=\"" + System.Security.SecurityElement.Escape(sID) + "\" system=\"no\" tension=\"0\">";
             foreach (Point aPT in arrPts)
             {
                 sXML += Environment.NewLine + "    <point x=\"" + aPT.X.ToString() + "\" y=\"" + aPT.Y.ToString() + "\"/>";
@@ -385,6 +385,7 @@ namespace TLCEditor
                 g.DrawPath(myPen, myPath);
                 myPen.Dispose();
             }
+            myPath.Dispose();
         }
 
         public static Point[] scalePoints(Rectangle rcBorder, Point[] ptLists)

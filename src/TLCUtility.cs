@@ -7,6 +7,7 @@ using System.Drawing.Drawing2D;
 using System.Xml;
 using System.IO;
 using System.Collections.Generic;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -2688,7 +2689,7 @@ namespace TLCEditor
             for (int j = list.Count; j < 3; j++)
             {
                 ArrayList temp = new ArrayList();
-                temp.Add(sSolvent);
+                temp.Add("");
                 temp.Add("");
                 list.Add(temp);
             }
@@ -2813,8 +2814,7 @@ namespace TLCEditor
         {
             string sDt = "";
             DateTime now = System.DateTime.Now;
-            sDt = dDate.ToShortDateString() + " " + now.ToShortTimeString() + ":" + now.Second;
-            sDt = System.DateTime.Parse(sDt).ToString(sFormat);
+            sDt = dDate.Date.Add(new TimeSpan(now.Hour, now.Minute, now.Second)).ToString(sFormat);
             return sDt;
         }
         #endregion
@@ -2975,7 +2975,9 @@ namespace TLCEditor
             xmlDoc.Load(tmpFileName);
             XmlNode root = xmlDoc.SelectSingleNode(XML_SPOT_TEMP);
             XmlNodeList xLst = root.SelectNodes(XML_EL_SPOT);
-            foreach (XmlNode xmlTmp in xLst)
+            // The nodes are copied first: removing them while the live list is enumerated
+            // ends the loop after the first one.
+            foreach (XmlNode xmlTmp in xLst.Cast<XmlNode>().ToList())
             {
                 if (xmlTmp != null)
                 {

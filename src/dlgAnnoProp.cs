@@ -195,13 +195,11 @@ namespace TLCEditor
                 btDateTime.Enabled = true;
 
                 DateTime dt = DateTime.Now;
-                // Any non-empty text must parse, so the output of formatDateTime has to parse back
-                // into a DateTime.
-                if (txDateTime.Text != "")
+                // Empty text takes the current time; text that is not a date is left as typed.
+                if (txDateTime.Text == "" || DateTime.TryParse(txDateTime.Text, out dt))
                 {
-                    dt = DateTime.Parse(txDateTime.Text);
+                    txDateTime.Text = TLCUtility.formatDateTime(dt, cbDTFMT.Text);
                 }
-                txDateTime.Text = TLCUtility.formatDateTime(dt, cbDTFMT.Text);
             }
             else
             {
@@ -237,17 +235,18 @@ namespace TLCEditor
 
         /// <summary>
         /// The text is reformatted in the new format only while the time stamp is shown and the
-        /// text is not empty.
+        /// text is a date.
         /// </summary>
         private void cbDTFMT_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (ckShowTimeStamp.Checked)
             {
                 string dt = txDateTime.Text;
-                if (dt != "")
+                DateTime d;
+                if (dt != "" && DateTime.TryParse(dt, out d))
                 {
                     txDateTime.Text = TLCUtility.formatDateTime(
-                    DateTime.Parse(dt), cbDTFMT.Text);
+                    d, cbDTFMT.Text);
                 }
             }
         }

@@ -114,10 +114,12 @@ namespace TLCEditor
             Bitmap bmp = new Bitmap(tsCbType.Width, tsCbType.Height);
             Graphics grfx = Graphics.FromImage(bmp);
             Rectangle rect = new Rectangle(0, 0, tsCbType.Width, tsCbType.Height);
-            grfx.FillRectangle(new SolidBrush(Color.White), rect);
+            grfx.FillRectangle(Brushes.White, rect);
             rect.Inflate(-5, -5);
             TLCSpotBase.draw(rect, sID, grfx, dI);
+            Image old = tsCbType.Image;
             tsCbType.Image = bmp;
+            if (old != null) old.Dispose();
             // The Tag holds the ID of the current marker, without its style.
             tsCbType.Tag = sID;
             grfx.Dispose();
@@ -127,7 +129,12 @@ namespace TLCEditor
             if(!this.Visible) return;
 
             // The list is rebuilt on every show, which also removes the designer's placeholder
-            // button1.
+            // button1. The old buttons and their pictures are disposed.
+            foreach (Button old in this.pnlSpotList.Controls.OfType<Button>().ToArray())
+            {
+                if (old.Image != null) old.Image.Dispose();
+                old.Dispose();
+            }
             this.pnlSpotList.Controls.Clear();
             
             string[] listSpot = TLCSpotBase.getSpotSysLocInterIDList();

@@ -55,6 +55,7 @@ namespace TLCEditor
             // The pieces only touch and never overlap. The path's default alternate fill mode
             // would leave overlapping areas as holes.
             this.Region = new Region(gp);
+            gp.Dispose();
 
             // Set copyRight position
             lbCopyRight1.Left = iLROffset;

@@ -29,6 +29,8 @@ namespace TLCEditor.Tests
         {
             TestApp.run(() =>
             {
+                // A culture whose short time ends in AM or PM.
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
                 fMain f = shown();
                 Assert.False(TestApp.get<ToolStripMenuItem>(f, "mnAnnoProp").Enabled);
                 click(f, "mnShowAnno");
@@ -58,6 +60,7 @@ namespace TLCEditor.Tests
                     TestApp.get<Button>(frm, "btOk").PerformClick();
                 });
                 Assert.Contains("Hexane(3)", TLCPlate.getPlateInfo().sAnnoCurStr);
+                Assert.Equal("", TLCUtility.splitSolventData(TLCPlate.getPlateInfo().sAnnoSolvent)[1][0]);
 
                 TestApp.answer(() => click(f, "mnAnnoProp"), frm =>
                 {
@@ -67,9 +70,18 @@ namespace TLCEditor.Tests
                     TestApp.get<CheckBox>(frm, "ckShowSolvent").Checked = false;
                     TestApp.get<CheckBox>(frm, "ckShowUser").Checked = true;
                     TestApp.get<TextBox>(frm, "txUser").Text = "Alice";
+                    // A time stamp that is not a date stays as typed when the format changes.
+                    TextBox txDateTime = TestApp.get<TextBox>(frm, "txDateTime");
+                    txDateTime.Text = "hello";
+                    TestApp.get<ComboBox>(frm, "cbDTFMT").SelectedIndex = 1;
+                    TestApp.get<CheckBox>(frm, "ckShowTimeStamp").Checked = false;
+                    TestApp.get<CheckBox>(frm, "ckShowTimeStamp").Checked = true;
+                    Assert.Equal("hello", txDateTime.Text);
+                    txDateTime.Text = "2026/01/02 03:04:05";
                     TestApp.get<Button>(frm, "btOk").PerformClick();
                 });
                 Assert.Contains("Alice", TLCPlate.getPlateInfo().sAnnoCurStr);
+                Assert.StartsWith("2026/01/02\r\n", TLCPlate.getPlateInfo().sAnnoCurStr);
                 Assert.True(TLCPlate.isPlateEdited());
 
                 click(f, "mnUndo");

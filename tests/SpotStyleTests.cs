@@ -45,6 +45,13 @@ namespace TLCEditor.Tests
                 Assert.Equal("1-SYS_T-02", spot("C").sType);
                 Assert.Equal(0, spot("C").nBorderStyle);
                 Assert.True(TestApp.get<ToolStripButton>(f, "tsUndo").Enabled);
+                // Showing the list again builds new buttons and lets go of the old ones.
+                Button old = TestApp.get<Panel>(list, "pnlSpotList").Controls.OfType<Button>().First();
+                Image oldImage = old.Image;
+                TestApp.get<ToolStripSplitButton>(f, "tsSpotType").PerformButtonClick();
+                Assert.True(old.IsDisposed);
+                Assert.Throws<System.ArgumentException>(() => oldImage.Width);
+                list.Visible = false;
 
                 // A spot without a border keeps having none; one with a border takes the style.
                 TestApp.get<ToolStripComboBox>(f, "tsBorderStyle").SelectedIndex = 2;

@@ -67,6 +67,13 @@ namespace TLCEditor.Tests
                 Assert.Equal("B", TestApp.getStatic(typeof(TLCPlate), "lastRfMsg"));
                 TestApp.call(f, "pnlPlate_MouseMove", null, new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0));
                 Assert.Null(TestApp.getStatic(typeof(TLCPlate), "lastRfMsg"));
+
+                // B deleted while its Rf shows; the next spot's Rf still moves up.
+                TestApp.call(f, "pnlPlate_MouseMove", null, new MouseEventArgs(MouseButtons.None, 0, TLCPlate.getSpotCenteX("B"), TLCPlate.getSpotCenteY("B"), 0));
+                TestApp.get<ToolStripItem>(f, "tsDelSpot").PerformClick();
+                TestApp.get<ToolStripItem>(f, "mnRfUp").PerformClick();
+                Assert.Equal(0.01, TLCPlate.getSpotRFValue(TLCPlate.getSelectedSpot()), 3);
+                Assert.Null(TestApp.getStatic(typeof(TLCPlate), "lastRfMsg"));
             });
         }
 
