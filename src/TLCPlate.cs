@@ -2612,11 +2612,11 @@ namespace TLCEditor
 
             if (bDrawPlateOnly)
             {
-                drawListBitmap(g, pltInfo.iCopyPlateW, 1, 0, setR.Height - MAX_LANES);
+                drawListBitmap(g, pltInfo.iCopyPlateW, 1, 0, setR.Height - 20);
             }
             else
             {
-                drawListBitmap(g, pPlate.Width, 1, 0, setR.Height - MAX_LANES);
+                drawListBitmap(g, pPlate.Width, 1, 0, setR.Height - 20);
             }
 
             g.Dispose();
@@ -3808,9 +3808,9 @@ namespace TLCEditor
             {
                 int iLaneOffset = iLaneW / 2;
                 // The shift to the left is half a lane width but never more than 20 pixels.
-                if (iLaneOffset > MAX_LANES)
+                if (iLaneOffset > 20)
                 {
-                    iLaneOffset = MAX_LANES;
+                    iLaneOffset = 20;
                 }
                 iLaneX = iLaneX - iLaneOffset;
             }

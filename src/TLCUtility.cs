@@ -954,7 +954,7 @@ namespace TLCEditor
                 tmpPlt.nRfHeight = 16;
                 tmpPlt.clrRfFontColor = System.Drawing.Color.Black;
 
-                tmpPlt.iDistanceSE = PRINT_PLT_DEF_W;
+                tmpPlt.iDistanceSE = 50;
                 tmpPlt.iMinMargin = 20;
                 tmpPlt.iLanes = 3;
 
