@@ -880,7 +880,7 @@ namespace TLCEditor
 
         private static void reDrawLanes(Rectangle rClip)
         {
-            if (pltInfo.iLaneLineStyle == 0)
+            if (pltInfo.iLaneLineStyle == TLCUtility.LINE_NONE)
             {
                 return;
             }
@@ -891,7 +891,7 @@ namespace TLCEditor
 
         private static void reDrawLanes(Rectangle rClip, Graphics g)
         {
-            if (pltInfo.iLaneLineStyle == 0)
+            if (pltInfo.iLaneLineStyle == TLCUtility.LINE_NONE)
             {
                 return;
             }
@@ -1547,7 +1547,7 @@ namespace TLCEditor
                 iLaxisT = iT + (19 - LableRect.Height) / 2;
 
                 spotL = iLaxisL + drawRect.Width;
-                spotT = iT + 3;
+                spotT = iT + TOP_MARGIN_INLIST;
             }
 
             //改为Bitmap截图，显示时不需要使用SetClip避免显示不出来
@@ -1623,7 +1623,7 @@ namespace TLCEditor
 
             dInfo.nTransparence = nTransparence;
 
-            if (nBorderStyle != 0)
+            if (nBorderStyle != TLCUtility.LINE_NONE)
             {
                 dInfo.bBorder = true;
                 dInfo.dsDashStyle = TLCUtility.getLineStyle(nBorderStyle);
@@ -3836,7 +3836,7 @@ namespace TLCEditor
 
         private static void reDrawAllLanesName()
         {
-            if (pltInfo.iLaneLineStyle == 0)
+            if (pltInfo.iLaneLineStyle == TLCUtility.LINE_NONE)
             {
                 return;
             }
@@ -3855,7 +3855,7 @@ namespace TLCEditor
 
         private static void reDrawAllLanesName(Graphics g)
         {
-            if (pltInfo.iLaneLineStyle == 0)
+            if (pltInfo.iLaneLineStyle == TLCUtility.LINE_NONE)
             {
                 return;
             }
@@ -3869,7 +3869,7 @@ namespace TLCEditor
 
         private static void reDrawLanesName(int key, string str, Graphics g)
         {
-            if (pltInfo.iLaneLineStyle == 0)
+            if (pltInfo.iLaneLineStyle == TLCUtility.LINE_NONE)
             {
                 return;
             }

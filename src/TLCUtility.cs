@@ -605,7 +605,7 @@ namespace TLCEditor
             // that text.
             for (int i = 0; i <= 100; i++)
             {
-                cbBox.Items.Add((i / 100.0).ToString("0.00"));
+                cbBox.Items.Add((i / 100.0).ToString(TLCPlate.RF_FORMAT));
             }
             cbBox.Text = sDef;
         }
@@ -740,32 +740,32 @@ namespace TLCEditor
             // e.Index+1 equals the SPOT_STYLE_* number 1..12 of the item being drawn.
             switch (e.Index+1)
             {
-                case 2:
+                case SPOT_STYLE_CIRCLE_BORDER:
                     e.Graphics.DrawEllipse(pen, pX, pY, d, d);
                     break;
-                case 1:
+                case SPOT_STYLE_CIRCLE_FILL:
                     e.Graphics.FillEllipse(blackBrush, pX, pY, d, d);
                     break;
-                case 3:
+                case SPOT_STYLE_CIRCLE_BOTH:
                     e.Graphics.FillEllipse(blackBrush, pX, pY, d, d);
                     e.Graphics.DrawEllipse(pen, pX, pY, d, d);
                     break;
-                case 5:
+                case SPOT_STYLE_RECT_BORDER:
                     e.Graphics.DrawRectangle(pen, pX, pY, d, d);
                     break;
-                case 4:
+                case SPOT_STYLE_RECT_FILL:
                     e.Graphics.FillRectangle(blackBrush, pX, pY, d, d);
                     break;
-                case 6:
+                case SPOT_STYLE_RECT_BOTH:
                     e.Graphics.FillRectangle(blackBrush, pX, pY, d, d);
                     e.Graphics.DrawRectangle(pen, pX, pY, d, d);
                     break;
-                case 8:
+                case SPOT_STYLE_TRIANGLE_UP_BORDER:
                     e.Graphics.DrawLine(pen, pX + d / 2, pY, pX, pY + d);
                     e.Graphics.DrawLine(pen, pX + d / 2, pY, pX + d, pY + d);
                     e.Graphics.DrawLine(pen, pX, pY + d, pX + d, pY + d);
                     break;
-                case 7:
+                case SPOT_STYLE_TRIANGLE_UP_FILL:
                     xPos = pX + d / 2; xPos2 = xPos;
                     // With d = 14 this is 7/14 = 0.5, so each edge moves 0.5 px per row. Over 14
                     // rows the filled triangle grows from a point to 14 px wide (or shrinks, for
@@ -778,7 +778,7 @@ namespace TLCEditor
                         xPos2 = xPos2 + xPPS;
                     }
                     break;
-                case 9:
+                case SPOT_STYLE_TRIANGLE_UP_BOTH:
                     xPos = pX + d / 2; xPos2 = xPos;
                     xPPS = (float)(d / 2) / (float)d;
                     for (int i = 0; i < d; i++)
@@ -791,12 +791,12 @@ namespace TLCEditor
                     e.Graphics.DrawLine(pen, pX + d / 2, pY, pX + d, pY + d);
                     e.Graphics.DrawLine(pen, pX, pY + d, pX + d, pY + d);
                     break;
-                case 11:
+                case SPOT_STYLE_TRIANGLE_DOWN_BORDER:
                     e.Graphics.DrawLine(pen, pX, pY, pX + d / 2, pY + d);
                     e.Graphics.DrawLine(pen, pX + d, pY, pX + d / 2, pY + d);
                     e.Graphics.DrawLine(pen, pX, pY, pX + d, pY);
                     break;
-                case 10:
+                case SPOT_STYLE_TRIANGLE_DOWN_FILL:
                     xPos = pX; xPos2 = xPos + d;
                     xPPS = (float)(d / 2) / (float)d;
                     for (int i = 0; i < d; i++)
@@ -806,7 +806,7 @@ namespace TLCEditor
                         xPos2 = xPos2 - xPPS;
                     }
                     break;
-                case 12:
+                case SPOT_STYLE_TRIANGLE_DOWN_BOTH:
                     xPos = pX; xPos2 = xPos + d;
                     xPPS = (float)(d / 2) / (float)d;
                     for (int i = 0; i < d; i++)
@@ -966,7 +966,7 @@ namespace TLCEditor
 
                 tmpPlt.clrLaneLineColor = System.Drawing.Color.LightGray;
                 tmpPlt.iLaneLineWidth = 1;
-                tmpPlt.iLaneLineStyle = 2;
+                tmpPlt.iLaneLineStyle = LINE_DOT;
                 tmpPlt.bEdited = true;
 
 
@@ -1003,10 +1003,10 @@ namespace TLCEditor
                 tmpSpot.nWidth = 20;
                 tmpSpot.bFill = true;
                 tmpSpot.bGradient = true;
-                tmpSpot.gradMode = 1;
+                tmpSpot.gradMode = SPOT_GRAD_V;
                 tmpSpot.clrFillColor = System.Drawing.Color.Blue;
                 tmpSpot.clrGradColor = System.Drawing.Color.White;
-                tmpSpot.nBorderStyle = 1;
+                tmpSpot.nBorderStyle = LINE_SOLID;
                 tmpSpot.clrBorderColor = System.Drawing.Color.Red;
                 tmpSpot.nBorderSize = 2;
                 tmpSpot.nTransparence = 70;
@@ -1014,7 +1014,7 @@ namespace TLCEditor
                 tmpSpot.bRFShowing = true;
                 tmpSpot.bLabelShowing = true;
 
-                TLCPlate.dSpotTempNum = 10;
+                TLCPlate.dSpotTempNum = SPOT_TEMP_NUM;
 
                 // Writes form position, plate and spot as three separate load-modify-save passes
                 // over the same file.
@@ -1156,7 +1156,7 @@ namespace TLCEditor
             tmpChild = aXML.CreateElement(XML_SPOT_RF);
             tmpChild.SetAttribute(XML_SPOT_SHOW, aSpot.bRFShowing.ToString());
             tmpChild.SetAttribute(XML_LABEL_SHOW, aSpot.bLabelShowing.ToString());
-            tmpChild.InnerText = aSpot.dRF.ToString("0.00");
+            tmpChild.InnerText = aSpot.dRF.ToString(TLCPlate.RF_FORMAT);
             tmpEle.AppendChild(tmpChild);
 
             // The point list is looked up from the in-memory definition for the spot's type, not
@@ -1232,9 +1232,9 @@ namespace TLCEditor
                 tmpSpot.clrBorderColor = getColorFromStr(xmlTmp.Attributes[XML_COLOR].Value);
                 tmpSpot.nBorderSize = Convert.ToInt32(xmlTmp.Attributes[XML_LINE_WIDTH].Value);
                 // Widths above 5 are capped because the width combo offers only 1..5.
-                if (tmpSpot.nBorderSize > 5)
+                if (tmpSpot.nBorderSize > LINE_MAX_WIDTH)
                 {
-                    tmpSpot.nBorderSize = 5;//old version max value is 10,So shold be represent the max value in V300 because of the contron carantee point.
+                    tmpSpot.nBorderSize = LINE_MAX_WIDTH;//old version max value is 10,So shold be represent the max value in V300 because of the contron carantee point.
                 }
 
                 xmlTmp = aNode.SelectSingleNode(XML_SPOT_RF);
@@ -1267,13 +1267,13 @@ namespace TLCEditor
                     // the shape lives only with this plate.
                     if (bLocSpot && bNewOrOverWriteWhenLoc == true)
                     {
-                        sDef.sType = "2-LOC";
+                        sDef.sType = TLCSpotBase.S_SPOTTYPE_LOC;
                     }
                     else
                     {
-                        sDef.sID = sDef.sID.Replace("2-LOC", "3-DAT");
-                        tmpSpot.sType = tmpSpot.sType.Replace("2-LOC", "3-DAT");
-                        sDef.sType = "3-DAT";
+                        sDef.sID = sDef.sID.Replace(TLCSpotBase.S_SPOTTYPE_LOC, TLCSpotBase.S_SPOTTYPE_DAT);
+                        tmpSpot.sType = tmpSpot.sType.Replace(TLCSpotBase.S_SPOTTYPE_LOC, TLCSpotBase.S_SPOTTYPE_DAT);
+                        sDef.sType = TLCSpotBase.S_SPOTTYPE_DAT;
 
                     }
 
@@ -1351,9 +1351,9 @@ namespace TLCEditor
                 tmpSpot.nBorderStyle = Convert.ToInt32(xmlTmp.Attributes[XML_LINE_STYLE].Value);
                 tmpSpot.clrBorderColor = getColorFromStr(xmlTmp.Attributes[XML_COLOR].Value);
                 tmpSpot.nBorderSize = Convert.ToInt32(xmlTmp.Attributes[XML_LINE_WIDTH].Value);
-                if (tmpSpot.nBorderSize > 5)
+                if (tmpSpot.nBorderSize > LINE_MAX_WIDTH)
                 {
-                    tmpSpot.nBorderSize = 5;//old version max value is 10,So shold be represent the max value in V300 because of the contron carantee point.
+                    tmpSpot.nBorderSize = LINE_MAX_WIDTH;//old version max value is 10,So shold be represent the max value in V300 because of the contron carantee point.
                 }
 
                 xmlTmp = aNode.SelectSingleNode(XML_SPOT_RF);
@@ -1427,9 +1427,9 @@ namespace TLCEditor
                 XmlNode xmlTmp = aNode.SelectSingleNode(XML_EL_PLATE_SE); //read start end infor
                 tmpPlt.clrSEColor = getColorFromStr(xmlTmp.Attributes[XML_COLOR].Value);
                 tmpPlt.iSEWidth = Convert.ToInt32(xmlTmp.Attributes[XML_LINE_WIDTH].Value);
-                if (tmpPlt.iSEWidth > 5)
+                if (tmpPlt.iSEWidth > LINE_MAX_WIDTH)
                 {
-                    tmpPlt.iSEWidth = 5;//针对V2.0 最大值可以选择到10的数据
+                    tmpPlt.iSEWidth = LINE_MAX_WIDTH;//针对V2.0 最大值可以选择到10的数据
                 }
                 tmpPlt.dStart = Convert.ToDouble(xmlTmp.Attributes[XML_START_RATE].Value);
                 tmpPlt.dEnd = Convert.ToDouble(xmlTmp.Attributes[XML_END_RATE].Value);
@@ -1439,9 +1439,9 @@ namespace TLCEditor
                 xmlTmp = aNode.SelectSingleNode(XML_EL_PLATE_BORDER);       // read plate Border
                 tmpPlt.clrBorderColor = getColorFromStr(xmlTmp.Attributes[XML_COLOR].Value);
                 tmpPlt.iBorderLineWidth = Convert.ToInt32(xmlTmp.Attributes[XML_LINE_WIDTH].Value);
-                if (tmpPlt.iBorderLineWidth > 5)
+                if (tmpPlt.iBorderLineWidth > LINE_MAX_WIDTH)
                 {
-                    tmpPlt.iBorderLineWidth = 5;//针对V2.0 最大值可以选择到10的数据
+                    tmpPlt.iBorderLineWidth = LINE_MAX_WIDTH;//针对V2.0 最大值可以选择到10的数据
                 }
 
                 xmlTmp = aNode.SelectSingleNode(XML_EL_PLATE_SPOTLABEL);
@@ -1454,9 +1454,9 @@ namespace TLCEditor
                 xmlTmp = aNode.SelectSingleNode(XML_EL_PLATE_LANE);         // read lane
                 tmpPlt.clrLaneLineColor = getColorFromStr(xmlTmp.Attributes[XML_COLOR].Value);
                 tmpPlt.iLaneLineWidth = Convert.ToInt32(xmlTmp.Attributes[XML_LINE_WIDTH].Value);
-                if (tmpPlt.iLaneLineWidth > 5)
+                if (tmpPlt.iLaneLineWidth > LINE_MAX_WIDTH)
                 {
-                    tmpPlt.iLaneLineWidth = 5;//针对V2.0 最大值可以选择到10的数据
+                    tmpPlt.iLaneLineWidth = LINE_MAX_WIDTH;//针对V2.0 最大值可以选择到10的数据
                 }
                 tmpPlt.iLaneLineStyle = Convert.ToInt32(xmlTmp.Attributes[XML_LINE_STYLE].Value);
                 // The lane count is read again from the Lane_Info text. This value overrides the
@@ -1492,9 +1492,9 @@ namespace TLCEditor
                 tmpPlt.sAnnoFreeComment = xmlTmp.Attributes[XML_COMM_STR].Value;
                 tmpPlt.clrAnnoColor = getColorFromStr(xmlTmp.Attributes[XML_COLOR].Value);
                 tmpPlt.nAnnoBoderWidth = Convert.ToInt32(xmlTmp.Attributes[XML_LINE_WIDTH].Value);
-                if (tmpPlt.nAnnoBoderWidth > 5)
+                if (tmpPlt.nAnnoBoderWidth > LINE_MAX_WIDTH)
                 {
-                    tmpPlt.nAnnoBoderWidth = 5;//针对V2.0 最大值可以选择到10的数据
+                    tmpPlt.nAnnoBoderWidth = LINE_MAX_WIDTH;//针对V2.0 最大值可以选择到10的数据
                 }
                 tmpPlt.sAnnoCurStr = xmlTmp.InnerText;
             }
@@ -1961,7 +1961,7 @@ namespace TLCEditor
             TLCPlate.initSpotAndList();
             //-------------------------read Spot
             xmlTmp = settings.SelectSingleNode(XML_EL_SPOTLIST);
-            TLCPlate.aUndoFlag = 0;
+            TLCPlate.aUndoFlag = (int)TLCPlate.UNDOFLAG.NOUNDO;
             TLCPlate.initLaneAndList();
             XmlNode xmlLanes = settings.SelectSingleNode(XML_EL_LANELIST);
             if (xmlLanes != null && xmlLanes.ChildNodes.Count > 0)
@@ -1993,7 +1993,7 @@ namespace TLCEditor
                 {
                     // Local spot ids have the form "2-LOC_<name>". Only the name part is used for
                     // lookup and saving.
-                    String sLoc = sType.Substring("2-LOC_".Length);
+                    String sLoc = sType.Substring((TLCSpotBase.S_SPOTTYPE_LOC + TLCSpotBase.S_SPOTTYPE_ID_SEP).Length);
                     if (dic.ContainsKey(sLoc))
                     {
                         bLoc = dic[sLoc];
@@ -2100,34 +2100,34 @@ namespace TLCEditor
                 {
                     // Fill-only variants set the border style to 0. Border variants keep the
                     // current style, or use 1 (solid) when the spot had none.
-                    case SPOT_STYLE_CIRCLE_FILL: t = "T-02"; n = 0;break;
-                    case SPOT_STYLE_CIRCLE_BORDER: t = "T-02"; n = tmpSpot.nBorderStyle==0?1:tmpSpot.nBorderStyle;break;
-                    case SPOT_STYLE_CIRCLE_BOTH: t = "T-02"; n = tmpSpot.nBorderStyle == 0 ? 1 : tmpSpot.nBorderStyle; break;
+                    case SPOT_STYLE_CIRCLE_FILL: t = "T-02"; n = LINE_NONE;break;
+                    case SPOT_STYLE_CIRCLE_BORDER: t = "T-02"; n = tmpSpot.nBorderStyle == LINE_NONE ? LINE_SOLID : tmpSpot.nBorderStyle;break;
+                    case SPOT_STYLE_CIRCLE_BOTH: t = "T-02"; n = tmpSpot.nBorderStyle == LINE_NONE ? LINE_SOLID : tmpSpot.nBorderStyle; break;
 
-                    case SPOT_STYLE_RECT_FILL: t = "T-01"; n = 0; break;
-                    case SPOT_STYLE_RECT_BORDER: t = "T-01"; n = tmpSpot.nBorderStyle == 0 ? 1 : tmpSpot.nBorderStyle; break;
-                    case SPOT_STYLE_RECT_BOTH: t = "T-01"; n = tmpSpot.nBorderStyle == 0 ? 1 : tmpSpot.nBorderStyle; break;
+                    case SPOT_STYLE_RECT_FILL: t = "T-01"; n = LINE_NONE; break;
+                    case SPOT_STYLE_RECT_BORDER: t = "T-01"; n = tmpSpot.nBorderStyle == LINE_NONE ? LINE_SOLID : tmpSpot.nBorderStyle; break;
+                    case SPOT_STYLE_RECT_BOTH: t = "T-01"; n = tmpSpot.nBorderStyle == LINE_NONE ? LINE_SOLID : tmpSpot.nBorderStyle; break;
 
-                    case SPOT_STYLE_TRIANGLE_UP_FILL: t = "T-03"; n = 0; break;
-                    case SPOT_STYLE_TRIANGLE_UP_BORDER: t = "T-03"; n = tmpSpot.nBorderStyle == 0 ? 1 : tmpSpot.nBorderStyle; break;
-                    case SPOT_STYLE_TRIANGLE_UP_BOTH: t = "T-03"; n = tmpSpot.nBorderStyle == 0 ? 1 : tmpSpot.nBorderStyle; break;
+                    case SPOT_STYLE_TRIANGLE_UP_FILL: t = "T-03"; n = LINE_NONE; break;
+                    case SPOT_STYLE_TRIANGLE_UP_BORDER: t = "T-03"; n = tmpSpot.nBorderStyle == LINE_NONE ? LINE_SOLID : tmpSpot.nBorderStyle; break;
+                    case SPOT_STYLE_TRIANGLE_UP_BOTH: t = "T-03"; n = tmpSpot.nBorderStyle == LINE_NONE ? LINE_SOLID : tmpSpot.nBorderStyle; break;
 
-                    case SPOT_STYLE_TRIANGLE_DOWN_FILL: t = "T-04"; n = 0; break;
-                    case SPOT_STYLE_TRIANGLE_DOWN_BORDER: t = "T-04"; n = tmpSpot.nBorderStyle == 0 ? 1 : tmpSpot.nBorderStyle; break;
-                    case SPOT_STYLE_TRIANGLE_DOWN_BOTH: t = "T-04"; n = tmpSpot.nBorderStyle == 0 ? 1 : tmpSpot.nBorderStyle; break;
+                    case SPOT_STYLE_TRIANGLE_DOWN_FILL: t = "T-04"; n = LINE_NONE; break;
+                    case SPOT_STYLE_TRIANGLE_DOWN_BORDER: t = "T-04"; n = tmpSpot.nBorderStyle == LINE_NONE ? LINE_SOLID : tmpSpot.nBorderStyle; break;
+                    case SPOT_STYLE_TRIANGLE_DOWN_BOTH: t = "T-04"; n = tmpSpot.nBorderStyle == LINE_NONE ? LINE_SOLID : tmpSpot.nBorderStyle; break;
 
                     default: return;
                 }
-                t = "1-SYS_" + t;
+                t = TLCSpotBase.S_SPOTTYPE_SYS + TLCSpotBase.S_SPOTTYPE_ID_SEP + t;
             }
             tmpSpot.sType = t;
             tmpSpot.bFill = bFill;
-            tmpSpot.nBorderStyle = bBorder ? n : 0;
+            tmpSpot.nBorderStyle = bBorder ? n : LINE_NONE;
 
             // The undo list holds the state before the change, then the state after it. The before
             // state is re-read here, ahead of setSpotInfo, so it still holds the old values.
             TLCPlate.sUndoPropertySpotInfo.Clear();
-            TLCPlate.aUndoFlag = 3;
+            TLCPlate.aUndoFlag = (int)TLCPlate.UNDOFLAG.SPOTUNDOFLAG;
             TLCPlate.sUndoPropertySpotInfo.Add(TLCPlate.getSpotInfoByLabel(tmpSpotLabel));//上一个
             TLCPlate.sUndoPropertySpotInfo.Add(tmpSpot);//设置后的
 
@@ -2150,13 +2150,13 @@ namespace TLCEditor
                 return;
             }
             TLCPlate.sSpotInfo tmpSpot = TLCPlate.getSpotInfoByLabel(tmpSpotLabel);
-            if (tmpSpot.nBorderStyle == 0)
+            if (tmpSpot.nBorderStyle == LINE_NONE)
             {
                 return;
             }
 
             TLCPlate.sUndoPropertySpotInfo.Clear();//stock
-            TLCPlate.aUndoFlag = 3;
+            TLCPlate.aUndoFlag = (int)TLCPlate.UNDOFLAG.SPOTUNDOFLAG;
             TLCPlate.sUndoPropertySpotInfo.Add(TLCPlate.getSpotInfoByLabel(tmpSpotLabel));//前
 
             tmpSpot.nBorderStyle = nStyle;
@@ -2204,7 +2204,7 @@ namespace TLCEditor
             }
 
             TLCPlate.sUndoPropertySpotInfo.Clear();//stock
-            TLCPlate.aUndoFlag = 3;
+            TLCPlate.aUndoFlag = (int)TLCPlate.UNDOFLAG.SPOTUNDOFLAG;
             TLCPlate.sUndoPropertySpotInfo.Add(TLCPlate.getSpotInfoByLabel(tmpSpotLabel));//前
 
             tmpSpot.clrFillColor = clrTmp;
@@ -2254,7 +2254,7 @@ namespace TLCEditor
 
             tmpSpot.clrGradColor = clrTmp;
             TLCPlate.sUndoPropertySpotInfo.Clear();//stock
-            TLCPlate.aUndoFlag = 3;
+            TLCPlate.aUndoFlag = (int)TLCPlate.UNDOFLAG.SPOTUNDOFLAG;
             TLCPlate.sUndoPropertySpotInfo.Add(TLCPlate.getSpotInfoByLabel(tmpSpotLabel));//前
             TLCPlate.sUndoPropertySpotInfo.Add(tmpSpot);//后
 

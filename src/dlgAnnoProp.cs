@@ -172,7 +172,7 @@ namespace TLCEditor
             // by initLineWidthCombox.
             aPlt.nAnnoBoderWidth = Int32.Parse(cbAnnoBorderLineWidth.Text);
             aPlt.sAnnoDetect = cbDetect.Text;
-            TLCPlate.aUndoFlag = 6;
+            TLCPlate.aUndoFlag = (int)TLCPlate.UNDOFLAG.LANEPLATEUNDO;
             TLCPlate.setPlateInfo(aPlt);
             DialogResult = DialogResult.OK;
         }

@@ -708,7 +708,7 @@ namespace TLCEditor
                 }
                 // The spot takes the shape and keeps whether it has a border and a fill.
                 TLCPlate.sSpotInfo aSpot = TLCPlate.getSpotInfoByLabel(TLCPlate.getSelectedSpot());
-                TLCUtility.setSelectedSpotType(frm.sSelID, aSpot.nBorderStyle != 0, aSpot.bFill);
+                TLCUtility.setSelectedSpotType(frm.sSelID, aSpot.nBorderStyle != TLCUtility.LINE_NONE, aSpot.bFill);
             }
             updateItems();
         }
