@@ -337,7 +337,7 @@ namespace TLCEditor
         {
             // Percent transparency becomes an alpha value clamped to 0..255. Example: 20 percent
             // gives (1-0.2)*255 = 204.
-            double d = 1 - (double)nPercent / (double)100;
+            double d = 1 - (double)nPercent / 100;
             d = d < 0 ? 0 : d;
             d = d > 1 ? 1 : d;
             return (int)(d * (double)255);
@@ -587,7 +587,7 @@ namespace TLCEditor
             }
             // Rf is stored already rounded to two decimals, matching RF_FORMAT, so the list text
             // and the stored value agree.
-            s.dRF = Math.Round((double)dRf, 2);
+            s.dRF = Math.Round(dRf, 2);
             hSpots[sLabel] = s;
         }
 
@@ -629,9 +629,9 @@ namespace TLCEditor
             if (aSpot.sName != null && aSpot.sName != "")
             {
                 DataGridViewComboBoxColumn dVCBSpotName = (DataGridViewComboBoxColumn)dVList.Columns[3];
-                if (!dVCBSpotName.Items.Contains((Object)aSpot.sName))
+                if (!dVCBSpotName.Items.Contains(aSpot.sName))
                 {
-                    dVCBSpotName.Items.Add((Object)aSpot.sName);
+                    dVCBSpotName.Items.Add(aSpot.sName);
                 }
             }
         }
@@ -641,7 +641,7 @@ namespace TLCEditor
 
         public static string addASpot(int nLaneNo)
         {
-            sSpotInfo sSpot = new sSpotInfo();
+            sSpotInfo sSpot;
             string sLabel;
             sLabel = getNextLabel();
             if (sLabel == null)
@@ -675,8 +675,8 @@ namespace TLCEditor
 
             // Example: width 20, height 10, border 2 gives ratio 22/12, image width round(19×1.83)
             // = 35.
-            double hwRate = (double)(s.nWidth + borderSize) / (double)(s.nHeight + borderSize);
-            int imgWidth = (int)Math.Round((double)imgHeight * hwRate, 0, MidpointRounding.AwayFromZero);
+            double hwRate = (double)(s.nWidth + borderSize) / (s.nHeight + borderSize);
+            int imgWidth = (int)Math.Round(imgHeight * hwRate, 0, MidpointRounding.AwayFromZero);
 
             Bitmap bitmap = new Bitmap(imgWidth + (int)sizeA.Width + 3 + 2 * borderSize, imgHeight + 2 * borderSize + 3);
             Graphics g = Graphics.FromImage(bitmap);
@@ -871,7 +871,7 @@ namespace TLCEditor
             int iRF = getStartCenterY();            
             // Pixel y of an Rf value, inverse of setSpotRFByY. Example: start centre 340, end
             // centre 40, Rf 0.5 gives 340 - 150 = 190.
-            return iRF - (int)((double)getSEDistance() * (double)dRF);
+            return iRF - (int)(getSEDistance() * dRF);
         }
         #endregion
 
@@ -1633,7 +1633,7 @@ namespace TLCEditor
 
             Rectangle newRect = new Rectangle(iLeft, iTop, nW, nH);
 
-            TLCSpotBase.draw(newRect, nType.ToString(), g, dInfo);
+            TLCSpotBase.draw(newRect, nType, g, dInfo);
         }
 
         #endregion
@@ -1676,8 +1676,6 @@ namespace TLCEditor
             {
                 return;
             }
-            // The returned count is not used; only the scroll position set below takes effect.
-            dVList.DisplayedRowCount(false);
             dVList.FirstDisplayedScrollingRowIndex = iRow;
         }
 
@@ -1850,9 +1848,6 @@ namespace TLCEditor
             }
             //+++++20131223
             sUndoSpotInfo = (sSpotInfo)hSpots[sL];
-            // The returned lane number is discarded; delASpot(sL) reads the lane itself before
-            // removing the spot.
-            getSpotLaneNo(sL);
             aUndoFlag = (int)UNDOFLAG.SPOTDEL;
             delASpot(sL);
             return true;
@@ -2186,8 +2181,8 @@ namespace TLCEditor
 
             g.DrawRectangle(bP, pltInfo.nAnnoLeft - nSpace,
                                     pltInfo.nAnnoTop - nSpace,
-                                    (float)(sizeF.Width + nSpace),
-                                    (float)(sizeF.Height + nSpace)
+                                    sizeF.Width + nSpace,
+                                    sizeF.Height + nSpace
                                     );
 
             bP.Dispose();
@@ -2386,8 +2381,6 @@ namespace TLCEditor
 
             moveASpotByRf(sLabel, iCurRf - SPOT_MOVE_STEP_RF);
 
-            double iCurRfAfter = getSpotRFValue(sLabel);
-
             setNewRfInList(sLabel);
 
             // Passing true erases the previous Rf message before drawing the new one at the moved
@@ -2415,8 +2408,6 @@ namespace TLCEditor
 
             moveASpotByRf(sLabel, iCurRf + SPOT_MOVE_STEP_RF);
 
-            double iCurRfAfter = getSpotRFValue(sLabel);
-
             setNewRfInList(sLabel);
 
             showSpotRf(sLabel, true);
@@ -2439,13 +2430,13 @@ namespace TLCEditor
 
             // Grows by 5 percent, forcing at least one pixel so small spots still change. Example:
             // height 10 gives round(10.5) = 11; height 5 gives round(5.25) = 5, then bumped to 6.
-            int hFinal = (int)Math.Round((double)(h * (1 + SPOT_SIZE_RATE)), 0, MidpointRounding.AwayFromZero);
+            int hFinal = (int)Math.Round(h * (1 + SPOT_SIZE_RATE), 0, MidpointRounding.AwayFromZero);
             if (hFinal == h && hFinal < SPOT_MAX_HEIGHT)
             {
                 hFinal = hFinal + 1;
             }
 
-            int wFinal = (int)Math.Round((double)(w * (1 + SPOT_SIZE_RATE)), 0, MidpointRounding.AwayFromZero);
+            int wFinal = (int)Math.Round(w * (1 + SPOT_SIZE_RATE), 0, MidpointRounding.AwayFromZero);
             if (wFinal == w && wFinal < SPOT_MAX_WIDTH)
             {
                 wFinal = wFinal + 1;
@@ -2473,12 +2464,12 @@ namespace TLCEditor
 
             // Shrinks by 5 percent with at least one pixel of change. Example: height 10 gives
             // round(9.5) = 10 (away from zero), then reduced to 9.
-            int hFinal = (int)Math.Round((double)(h * (1 - SPOT_SIZE_RATE)), 0, MidpointRounding.AwayFromZero);
+            int hFinal = (int)Math.Round(h * (1 - SPOT_SIZE_RATE), 0, MidpointRounding.AwayFromZero);
             if (hFinal == h && hFinal > SPOT_MIN_HEIGHT)
             {
                 hFinal = hFinal - 1;
             }
-            int wFinal = (int)Math.Round((double)(w * (1 - SPOT_SIZE_RATE)), 0, MidpointRounding.AwayFromZero);
+            int wFinal = (int)Math.Round(w * (1 - SPOT_SIZE_RATE), 0, MidpointRounding.AwayFromZero);
             if (wFinal == w && wFinal > SPOT_MIN_WIDTH)
             {
                 wFinal = wFinal - 1;
@@ -2572,11 +2563,11 @@ namespace TLCEditor
 
             // Fits the plate's aspect ratio into the given box. Example: plate 400×600 into
             // 300×300 gives width 200 at height 300.
-            nNewW = (int)((double)r.Width / (double)r.Height * nHeight);
+            nNewW = (int)((double)r.Width / r.Height * nHeight);
             if (nNewW > nWidth)
             {
                 nNewW = nWidth;
-                nNewH = (int)((double)r.Height / (double)r.Width * nWidth);
+                nNewH = (int)((double)r.Height / r.Width * nWidth);
             }
             Size sz = new Size(nNewW, nNewH);
             return sz;
@@ -2696,8 +2687,7 @@ namespace TLCEditor
         {
             Rectangle r = new Rectangle(0, 0, 10000, 10000);
             SolidBrush Brush = new SolidBrush(System.Drawing.Color.Black);
-            Font f = new Font("", 10);
-            f = System.Windows.Forms.Control.DefaultFont;
+            Font f = System.Windows.Forms.Control.DefaultFont;
             StringFormat format = new StringFormat();
 
             Pen lineP = new Pen(System.Drawing.Color.Black, 1.0f);
@@ -2748,8 +2738,6 @@ namespace TLCEditor
 
 
             Brush.Color = System.Drawing.Color.Blue;
-            f = new Font("", 9);
-            f = System.Windows.Forms.Control.DefaultFont;
             string sMsg = "Exported by ";
             sMsg += " " + TLCUtility.getAppName();
             sMsg += " " + TLCUtility.getAppVersion();
@@ -2922,7 +2910,7 @@ namespace TLCEditor
 
         public static string pasteSpot(int nLaneNo)
         {
-            sSpotInfo sSpot = new sSpotInfo();
+            sSpotInfo sSpot;
             string sLabel;
             sLabel = getNextLabel();
             if (sLabel == null)
@@ -3076,7 +3064,7 @@ namespace TLCEditor
         //---Spot Template
         public static bool getSpotToTemplate(out sSpotInfo sSpotInfo)
         {
-            TLCPlate.sSpotInfo tempSpot = new TLCPlate.sSpotInfo() { };
+            TLCPlate.sSpotInfo tempSpot = new TLCPlate.sSpotInfo();
             string sLabel = getSelectedSpot();
             if (sLabel != null && sLabel != "")
             {
@@ -3131,8 +3119,8 @@ namespace TLCEditor
             imgHeight = imgHeight - 6;
             int borderSize = aS.nBorderSize;
 
-            double hwRate = (double)(aS.nWidth + borderSize) / (double)(aS.nHeight + borderSize);
-            int imgWidth = (int)Math.Round((double)imgHeight * hwRate, 0, MidpointRounding.AwayFromZero);
+            double hwRate = (double)(aS.nWidth + borderSize) / (aS.nHeight + borderSize);
+            int imgWidth = (int)Math.Round(imgHeight * hwRate, 0, MidpointRounding.AwayFromZero);
 
             Bitmap bitmap = new Bitmap(imgWidth + (int)sizeA.Width + 3 + 2 * borderSize, imgHeight + 2 * borderSize + 3);
             Graphics g = Graphics.FromImage(bitmap);
@@ -3148,11 +3136,10 @@ namespace TLCEditor
 
         public static void setSpotToDownList(Graphics g, sSpotInfo aS,int imgHeight, int iL, int iT)
         {
-            int imgHeight2 = imgHeight;
             int borderSize = aS.nBorderSize;
 
-            double hwRate = (double)(aS.nWidth + borderSize) / (double)(aS.nHeight + borderSize);
-            int imgWidth = (int)Math.Round((double)imgHeight2 * hwRate, 0, MidpointRounding.AwayFromZero);
+            double hwRate = (double)(aS.nWidth + borderSize) / (aS.nHeight + borderSize);
+            int imgWidth = (int)Math.Round(imgHeight * hwRate, 0, MidpointRounding.AwayFromZero);
 
             drawASpotNoLabel(g, aS.sType,
                     aS.bFill,
@@ -3625,8 +3612,8 @@ namespace TLCEditor
             sLaneInfo s = (sLaneInfo)hLanes[nLaneNo];
             dR.CreateCells(dVLaneList);
             dR.Height = LIST_ROW_HEIGHT;
-            dR.Cells[0].Value = (object)nLaneNo;
-            dR.Cells[1].Value = (object)s.sName;// 名称
+            dR.Cells[0].Value = nLaneNo;
+            dR.Cells[1].Value = s.sName;// 名称
 
             dVLaneList.Rows.Add(dR);
         }
@@ -3647,9 +3634,9 @@ namespace TLCEditor
             if (aLane.sName != null && aLane.sName != "")
             {
                 DataGridViewComboBoxColumn dVCBLaneName = (DataGridViewComboBoxColumn)dVLaneList.Columns[1];
-                if (!dVCBLaneName.Items.Contains((Object)aLane.sName))
+                if (!dVCBLaneName.Items.Contains(aLane.sName))
                 {
-                    dVCBLaneName.Items.Add((Object)aLane.sName);
+                    dVCBLaneName.Items.Add(aLane.sName);
                 }
             }
         }
@@ -3701,8 +3688,7 @@ namespace TLCEditor
         {
             Rectangle r = new Rectangle(0, 0, 10000, 10000);
             SolidBrush Brush = new SolidBrush(System.Drawing.Color.Black);
-            Font f = new Font("", 10);
-            f = System.Windows.Forms.Control.DefaultFont;
+            Font f = System.Windows.Forms.Control.DefaultFont;
             StringFormat format = new StringFormat();
 
             Pen lineP = new Pen(System.Drawing.Color.Black, 1.0f);

@@ -35,7 +35,6 @@ namespace TLCEditor
 
         public static void deleteADefSpot(String sID)
         {
-            String sIDKey = S_SPOTTYPE_LOC + "_" + sID;
             if (hSpotDef != null && hSpotDef.ContainsKey(sID))
             {
                 hSpotDef.Remove(sID);
@@ -80,7 +79,7 @@ namespace TLCEditor
                 // A present "system" attribute adds a "1-SYS_" or "2-LOC_" prefix to the ID. When
                 // the attribute is absent, the type is still SYS but the ID keeps the bare file
                 // value, so its key carries no type prefix.
-                aSpot.sType = aAtr.Value.ToString().ToLower() == "yes" ? S_SPOTTYPE_SYS : S_SPOTTYPE_LOC;
+                aSpot.sType = aAtr.Value.ToLower() == "yes" ? S_SPOTTYPE_SYS : S_SPOTTYPE_LOC;
                 aSpot.sID = aSpot.sType + S_SPOTTYPE_ID_SEP + aSpot.sID;
             }
 
@@ -127,7 +126,7 @@ namespace TLCEditor
             }
 
             // Returns false both when the folder is missing and when it holds no definitions.
-            return hSpotDef.Count == 0 ? false : true;
+            return hSpotDef.Count != 0;
         }
 
         //V3.0 modify
@@ -290,7 +289,7 @@ namespace TLCEditor
                 case "4":
                     // Maps a version 2.0 numeric type to a system key. For example, "3" becomes
                     // "1-SYS_T-03". Any other value passes through unchanged.
-                    sID = S_SPOTTYPE_SYS + S_SPOTTYPE_ID_SEP + S_ISDEFINED_DEFAULT_HEADER + "-0" + sType.ToString();
+                    sID = S_SPOTTYPE_SYS + S_SPOTTYPE_ID_SEP + S_ISDEFINED_DEFAULT_HEADER + "-0" + sType;
                     break;
                 default:
                     break;
@@ -315,7 +314,7 @@ namespace TLCEditor
                 case "4":
                     // Same mapping as changeTypeV20ToV30. A non-numeric input is taken to be an
                     // internal ID already.
-                    sID = S_SPOTTYPE_SYS + S_SPOTTYPE_ID_SEP + S_ISDEFINED_DEFAULT_HEADER + "-0" + sType.ToString();
+                    sID = S_SPOTTYPE_SYS + S_SPOTTYPE_ID_SEP + S_ISDEFINED_DEFAULT_HEADER + "-0" + sType;
                     break;
                 default:
                     sID = sType.ToString();
@@ -366,8 +365,7 @@ namespace TLCEditor
             if (dInfo.bFill)
             {
                 int nAlpha = TLCPlate.getTransparence(dInfo.nTransparence);
-                LinearGradientMode newGradMode = LinearGradientMode.Horizontal;
-                newGradMode = TLCUtility.getGradMode(dInfo.gradMode);
+                LinearGradientMode newGradMode = TLCUtility.getGradMode(dInfo.gradMode);
                 // The gradient spans the unshrunk rcBorder. The same alpha goes on both colours,
                 // so transparency stays even across the gradient.
                 LinearGradientBrush lnBrushUp = new LinearGradientBrush(rcBorder,

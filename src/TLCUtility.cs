@@ -723,7 +723,6 @@ namespace TLCEditor
 
         private static void cbTypeBorder_DrawItem(object sender, DrawItemEventArgs e)
         {
-            ComboBox cbBox = (ComboBox)sender;
             e.DrawBackground();
             if (e.Index < 0)
             {
@@ -770,20 +769,20 @@ namespace TLCEditor
                     // With d = 14 this is 7/14 = 0.5, so each edge moves 0.5 px per row. Over 14
                     // rows the filled triangle grows from a point to 14 px wide (or shrinks, for
                     // the downward cases).
-                    xPPS = (float)(d / 2) / (float)d;
+                    xPPS = (float)(d / 2) / d;
                     for (int i = 0; i < d; i++)
                     {
-                        e.Graphics.DrawLine(penLight, xPos, (Single)(pY + i), xPos2, (Single)(pY + i));
+                        e.Graphics.DrawLine(penLight, xPos, pY + i, xPos2, pY + i);
                         xPos = xPos - xPPS;
                         xPos2 = xPos2 + xPPS;
                     }
                     break;
                 case SPOT_STYLE_TRIANGLE_UP_BOTH:
                     xPos = pX + d / 2; xPos2 = xPos;
-                    xPPS = (float)(d / 2) / (float)d;
+                    xPPS = (float)(d / 2) / d;
                     for (int i = 0; i < d; i++)
                     {
-                        e.Graphics.DrawLine(penLight, xPos, (Single)(pY + i), xPos2, (Single)(pY + i));
+                        e.Graphics.DrawLine(penLight, xPos, pY + i, xPos2, pY + i);
                         xPos = xPos - xPPS;
                         xPos2 = xPos2 + xPPS;
                     }
@@ -798,20 +797,20 @@ namespace TLCEditor
                     break;
                 case SPOT_STYLE_TRIANGLE_DOWN_FILL:
                     xPos = pX; xPos2 = xPos + d;
-                    xPPS = (float)(d / 2) / (float)d;
+                    xPPS = (float)(d / 2) / d;
                     for (int i = 0; i < d; i++)
                     {
-                        e.Graphics.DrawLine(penLight, xPos, (Single)(pY + i), xPos2, (Single)(pY + i));
+                        e.Graphics.DrawLine(penLight, xPos, pY + i, xPos2, pY + i);
                         xPos = xPos + xPPS;
                         xPos2 = xPos2 - xPPS;
                     }
                     break;
                 case SPOT_STYLE_TRIANGLE_DOWN_BOTH:
                     xPos = pX; xPos2 = xPos + d;
-                    xPPS = (float)(d / 2) / (float)d;
+                    xPPS = (float)(d / 2) / d;
                     for (int i = 0; i < d; i++)
                     {
-                        e.Graphics.DrawLine(penLight, xPos, (Single)(pY + i), xPos2, (Single)(pY + i));
+                        e.Graphics.DrawLine(penLight, xPos, pY + i, xPos2, pY + i);
                         xPos = xPos + xPPS;
                         xPos2 = xPos2 - xPPS;
                     }
@@ -829,7 +828,6 @@ namespace TLCEditor
 
         private static void cbColor_DrawItem(object sender, DrawItemEventArgs e)
         {
-            ComboBox cbBox = (ComboBox)sender;
             if (e.Index < 0)
             {
                 return;
@@ -856,7 +854,6 @@ namespace TLCEditor
 
         private static void cbType_DrawItem(object sender, DrawItemEventArgs e)
         {
-            ComboBox cbBox = (ComboBox)sender;
             e.DrawBackground();
             if (e.Index < 0)
             {
@@ -925,13 +922,11 @@ namespace TLCEditor
                 //-----------------------------------------------------------Read PlateInfo
                 xmlTmp = settings.SelectSingleNode(XML_EL_PLATE);
                 tmpPlt = readPltInfo(xmlTmp);
-                aPlt = tmpPlt;
                 //-----------------------------------------------------------Read SpotInfo
                 xmlTmp = settings.SelectSingleNode(XML_EL_SPOT);
                 tmpSpot = readSpotInfo(xmlTmp);
                 // The stored type text is turned back into an internal id before use.
                 tmpSpot.sType = TLCSpotBase.convertIDFromType(tmpSpot.sType);
-                aSpot = tmpSpot;
                 //-----------------------------------------------------------
             }
             else
@@ -1143,7 +1138,7 @@ namespace TLCEditor
             tmpColor = getColorValueString(aSpot.clrGradColor);
             tmpChild.SetAttribute(XML_GRAD_COLOR, tmpColor);
             tmpChild.SetAttribute(XML_TRANS, aSpot.nTransparence.ToString());
-            tmpChild.InnerText = aSpot.sType.ToString();
+            tmpChild.InnerText = aSpot.sType;
             tmpEle.AppendChild(tmpChild);
             //-----------------------------------
             tmpChild = aXML.CreateElement(XML_SPOT_BORDER);
@@ -1161,7 +1156,7 @@ namespace TLCEditor
 
             // The point list is looked up from the in-memory definition for the spot's type, not
             // taken from aSpot.
-            TLCSpotBase.struSpotDef sdef = TLCSpotBase.getDefSpotInfo(aSpot.sType.ToString());
+            TLCSpotBase.struSpotDef sdef = TLCSpotBase.getDefSpotInfo(aSpot.sType);
             if (!TLCSpotBase.isSystemSpot(sdef.sID))//系统定义只用保存ID，这样可以节约空间。参数自动从定义取得。
             {
                 tmpChild = aXML.CreateElement(XML_POINT_ITEMS);
@@ -1225,7 +1220,7 @@ namespace TLCEditor
                 tmpSpot.clrGradColor = getColorFromStr(xmlTmp.Attributes[XML_GRAD_COLOR].Value);
                 tmpSpot.nTransparence = Convert.ToInt32(xmlTmp.Attributes[XML_TRANS].Value);
                 String uuid = xmlTmp.InnerText;
-                tmpSpot.sType = xmlTmp.InnerText.ToString();
+                tmpSpot.sType = xmlTmp.InnerText;
 
                 xmlTmp = aNode.SelectSingleNode(XML_SPOT_BORDER);
                 tmpSpot.nBorderStyle = Convert.ToInt32(xmlTmp.Attributes[XML_LINE_STYLE].Value);
@@ -1345,7 +1340,7 @@ namespace TLCEditor
                 tmpSpot.clrGradColor = getColorFromStr(xmlTmp.Attributes[XML_GRAD_COLOR].Value);
                 tmpSpot.nTransparence = Convert.ToInt32(xmlTmp.Attributes[XML_TRANS].Value);
                 String uuid = xmlTmp.InnerText;
-                tmpSpot.sType = xmlTmp.InnerText.ToString();
+                tmpSpot.sType = xmlTmp.InnerText;
 
                 xmlTmp = aNode.SelectSingleNode(XML_SPOT_BORDER);
                 tmpSpot.nBorderStyle = Convert.ToInt32(xmlTmp.Attributes[XML_LINE_STYLE].Value);
@@ -1511,15 +1506,10 @@ namespace TLCEditor
         /// </summary>
         private static System.Drawing.Color getColorFromStr(String sColor)
         {
-            int iR = 255;
-            int iG = 255;
-            int iB = 255;
-            System.Drawing.Color tmpColor = new System.Drawing.Color();
-            iR = Convert.ToInt16(sColor.Substring(3, 2), 16);
-            iG = Convert.ToInt16(sColor.Substring(5, 2), 16);
-            iB = Convert.ToInt16(sColor.Substring(7, 2), 16);
-            tmpColor = System.Drawing.Color.FromArgb(iR, iG, iB);
-            return tmpColor;
+            int iR = Convert.ToInt16(sColor.Substring(3, 2), 16);
+            int iG = Convert.ToInt16(sColor.Substring(5, 2), 16);
+            int iB = Convert.ToInt16(sColor.Substring(7, 2), 16);
+            return System.Drawing.Color.FromArgb(iR, iG, iB);
         }
 
         /// <summary>
@@ -1987,7 +1977,7 @@ namespace TLCEditor
             {
                 XmlNode s = node.SelectSingleNode(XML_SPOT_TYPE);
 
-                String sType = s.InnerText.ToString();
+                String sType = s.InnerText;
                 bool bLoc = false;
                 if (TLCSpotBase.isLocSpotID(sType))
                 {
@@ -2283,7 +2273,6 @@ namespace TLCEditor
             string sTypeName;
             foreach (ToolStripItem it in tsList.Items)
             {
-                sTypeName = "";
                 sTypeName = it.GetType().Name;
                 if (isCollectCtrl(sTypeName))
                 {
@@ -2596,12 +2585,12 @@ namespace TLCEditor
                 if (arrList.Count == 0)
                 {
                     arrList.Add(sCbBox.TrimStart().TrimEnd());
-                    arrList.Add("(" + sTxBox.ToString().Trim()) ;
+                    arrList.Add("(" + sTxBox.Trim()) ;
                 }
                 else
                 {
                     arrList[0] += "/" + sCbBox.TrimStart().TrimEnd();
-                    arrList[1] += " : " + sTxBox.ToString().Trim();
+                    arrList[1] += " : " + sTxBox.Trim();
                 }
             }
         }
@@ -2631,7 +2620,7 @@ namespace TLCEditor
             }
             try
             {
-                DateTime dt = System.DateTime.Parse(sDateTime);
+                System.DateTime.Parse(sDateTime);
             }
             catch(Exception)
             {
@@ -2812,10 +2801,8 @@ namespace TLCEditor
         /// </summary>
         public static string formatDateTime(DateTime dDate, string sFormat)
         {
-            string sDt = "";
             DateTime now = System.DateTime.Now;
-            sDt = dDate.Date.Add(new TimeSpan(now.Hour, now.Minute, now.Second)).ToString(sFormat);
-            return sDt;
+            return dDate.Date.Add(new TimeSpan(now.Hour, now.Minute, now.Second)).ToString(sFormat);
         }
         #endregion
 
@@ -2955,7 +2942,6 @@ namespace TLCEditor
                 XmlNodeList xLst = root.SelectNodes(XML_EL_SPOT);                
                 foreach (XmlNode xmlTmp in xLst)
                 {
-                    tmpSpot = new TLCPlate.sSpotInfo();
                     tmpSpot = readSpotInfo(xmlTmp);
                     tmpSpot.sType = TLCSpotBase.convertIDFromType(tmpSpot.sType);
                     tmpLSpot.Add(tmpSpot);

@@ -164,8 +164,8 @@ namespace TLCEditor
                     b.ImageAlign = ContentAlignment.MiddleCenter;
 
                     TLCSpotBase.drawInfo dI = new TLCSpotBase.drawInfo();
-                    dI.bBorder = (nR == 0 || nR == 2) ? true : false;
-                    dI.bFill = (nR == 1 || nR == 2) ? true : false;
+                    dI.bBorder = nR == 0 || nR == 2;
+                    dI.bFill = nR == 1 || nR == 2;
                     dI.clrFillColor = Color.Blue;
                     dI.clrFradColor = Color.White;
                     dI.bGradient = true;
@@ -208,8 +208,8 @@ namespace TLCEditor
             string sRota = sValue.Substring(0, nIndex);
             string sID = sValue.Substring(nIndex + 1);
 
-            bool bB = (sRota == "0" || sRota == "2") ? true : false;
-            bool bF = (sRota == "1" || sRota == "2") ? true : false;
+            bool bB = sRota == "0" || sRota == "2";
+            bool bF = sRota == "1" || sRota == "2";
             TLCUtility.setSelectedSpotType(sID, bB, bF);
 
             // Undo state is read only after the type change so that it reflects it.

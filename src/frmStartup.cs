@@ -24,7 +24,7 @@ namespace TLCEditor
             int iW = this.Width;
             int iH = this.Height;
             int iLROffset = 10;
-            Rectangle r = new Rectangle();
+            Rectangle r;
             int iC = 15;
             int i2C = iC * 2;
             float iDegree = 0.0f;
@@ -165,7 +165,7 @@ namespace TLCEditor
                     {
                         // Copy or reload failures show a message. The dialog stays open and the
                         // labels keep their old values.
-                        MessageBox.Show(ex.Message.ToString().Trim(), TLCUtility.getAppName(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(ex.Message.Trim(), TLCUtility.getAppName(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
