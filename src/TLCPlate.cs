@@ -593,13 +593,13 @@ namespace TLCEditor
 
         public static void setSpotRFByY(string sLabel, int newY)
         {          
-            int DD = getSEDistance();
+            int iSEDistance = getSEDistance();
 
-            int TS = getStartCenterY();
+            int iStartY = getStartCenterY();
 
             // Rf is the fraction of the start-to-end distance above the start line; y above the
             // end line or below the start gives values outside 0..1 that setSpotRF clamps.
-            double dRf = (double)(TS - newY) / DD;
+            double dRf = (double)(iStartY - newY) / iSEDistance;
 
             setSpotRF(sLabel, dRf);
         }
@@ -868,10 +868,10 @@ namespace TLCEditor
 
         private static int getYbyRF(double dRF)
         {
-            int iRF = getStartCenterY();            
+            int iStartY = getStartCenterY();            
             // Pixel y of an Rf value, inverse of setSpotRFByY. Example: start centre 340, end
             // centre 40, Rf 0.5 gives 340 - 150 = 190.
-            return iRF - (int)(getSEDistance() * dRF);
+            return iStartY - (int)(getSEDistance() * dRF);
         }
         #endregion
 
@@ -1593,7 +1593,7 @@ namespace TLCEditor
                     Color clrFillColor,
                     bool bGradient,
                     int gradMode,
-                    Color clrFradColor,
+                    Color clrGradColor,
                     int nTransparence,
                     int nBorderStyle,
                     int nBorderSize,
@@ -1618,7 +1618,7 @@ namespace TLCEditor
             if (bGradient)
             {
                 dInfo.gradMode = gradMode;
-                dInfo.clrFradColor = clrFradColor;
+                dInfo.clrGradColor = clrGradColor;
             }
 
             dInfo.nTransparence = nTransparence;
@@ -2372,14 +2372,14 @@ namespace TLCEditor
 
             // A spot already at Rf 0 does not move; otherwise it steps down by 0.01, and setSpotRF
             // clamps and rounds the result.
-            double iCurRf = getSpotRFValue(sLabel);
+            double dCurRf = getSpotRFValue(sLabel);
 
-            if (iCurRf <= 0)
+            if (dCurRf <= 0)
             {
                 return;
             }
 
-            moveASpotByRf(sLabel, iCurRf - SPOT_MOVE_STEP_RF);
+            moveASpotByRf(sLabel, dCurRf - SPOT_MOVE_STEP_RF);
 
             setNewRfInList(sLabel);
 
@@ -2398,15 +2398,15 @@ namespace TLCEditor
                 return;
             }
 
-            double iCurRf = getSpotRFValue(sLabel);
+            double dCurRf = getSpotRFValue(sLabel);
 
             // A spot already at Rf 1 does not move; otherwise it steps up by 0.01.
-            if (iCurRf >= 1)
+            if (dCurRf >= 1)
             {
                 return;
             }
 
-            moveASpotByRf(sLabel, iCurRf + SPOT_MOVE_STEP_RF);
+            moveASpotByRf(sLabel, dCurRf + SPOT_MOVE_STEP_RF);
 
             setNewRfInList(sLabel);
 

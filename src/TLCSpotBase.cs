@@ -201,11 +201,11 @@ namespace TLCEditor
                     sList.Add(aKey);
                 }
             }
-            String[] nums = sList.ToArray();
+            String[] arrIDs = sList.ToArray();
             // The type prefixes begin with digits, so after sorting, system IDs come before local
             // ones.
-            Array.Sort<String>(nums);
-            return nums;
+            Array.Sort<String>(arrIDs);
+            return arrIDs;
         }
 
         public static String getDisplayID(String sID)
@@ -329,7 +329,7 @@ namespace TLCEditor
             public Color clrFillColor;
             public bool bGradient;
             public int gradMode;
-            public Color clrFradColor;
+            public Color clrGradColor;
             public int nTransparence;
             public bool bBorder;
             public float fBorderSize;
@@ -345,10 +345,10 @@ namespace TLCEditor
                 return;
             struSpotDef aSpot = (struSpotDef)hSpotDef[sKey];
 
-            drawWidthPoints(rcBorder, aSpot.arrPTs, g, dInfo, aSpot.dTension);
+            drawWithPoints(rcBorder, aSpot.arrPTs, g, dInfo, aSpot.dTension);
         }
 
-        public static void drawWidthPoints(Rectangle rcBorder, Point[] arrPts, Graphics g, drawInfo dInfo, float dTension)
+        public static void drawWithPoints(Rectangle rcBorder, Point[] arrPts, Graphics g, drawInfo dInfo, float dTension)
         {
             // An empty outline draws nothing, which avoids building a closed curve with no points.
             if (arrPts == null || arrPts.Length == 0)
@@ -370,7 +370,7 @@ namespace TLCEditor
                 // so transparency stays even across the gradient.
                 LinearGradientBrush lnBrushUp = new LinearGradientBrush(rcBorder,
                                                             Color.FromArgb(nAlpha, dInfo.clrFillColor),
-                                                            Color.FromArgb(nAlpha, dInfo.bGradient ? dInfo.clrFradColor : dInfo.clrFillColor),
+                                                            Color.FromArgb(nAlpha, dInfo.bGradient ? dInfo.clrGradColor : dInfo.clrFillColor),
                                                             newGradMode);
                 g.FillPath(lnBrushUp, myPath);
                 lnBrushUp.Dispose();

@@ -728,7 +728,7 @@ namespace TLCEditor
             {
                 return;
             }
-            SolidBrush blackBrush = new SolidBrush(System.Drawing.Color.LightGray);
+            SolidBrush grayBrush = new SolidBrush(System.Drawing.Color.LightGray);
             Pen pen = new Pen(System.Drawing.Color.Black, 2);
             Pen penLight = new Pen(System.Drawing.Color.LightGray, 1);
             float xPos, xPos2, xPPS;
@@ -743,20 +743,20 @@ namespace TLCEditor
                     e.Graphics.DrawEllipse(pen, pX, pY, d, d);
                     break;
                 case SPOT_STYLE_CIRCLE_FILL:
-                    e.Graphics.FillEllipse(blackBrush, pX, pY, d, d);
+                    e.Graphics.FillEllipse(grayBrush, pX, pY, d, d);
                     break;
                 case SPOT_STYLE_CIRCLE_BOTH:
-                    e.Graphics.FillEllipse(blackBrush, pX, pY, d, d);
+                    e.Graphics.FillEllipse(grayBrush, pX, pY, d, d);
                     e.Graphics.DrawEllipse(pen, pX, pY, d, d);
                     break;
                 case SPOT_STYLE_RECT_BORDER:
                     e.Graphics.DrawRectangle(pen, pX, pY, d, d);
                     break;
                 case SPOT_STYLE_RECT_FILL:
-                    e.Graphics.FillRectangle(blackBrush, pX, pY, d, d);
+                    e.Graphics.FillRectangle(grayBrush, pX, pY, d, d);
                     break;
                 case SPOT_STYLE_RECT_BOTH:
-                    e.Graphics.FillRectangle(blackBrush, pX, pY, d, d);
+                    e.Graphics.FillRectangle(grayBrush, pX, pY, d, d);
                     e.Graphics.DrawRectangle(pen, pX, pY, d, d);
                     break;
                 case SPOT_STYLE_TRIANGLE_UP_BORDER:
@@ -821,7 +821,7 @@ namespace TLCEditor
                 default:
                     break;
             }
-            blackBrush.Dispose(); blackBrush = null;
+            grayBrush.Dispose(); grayBrush = null;
             pen.Dispose(); pen = null;
             penLight.Dispose(); penLight = null;
         }
@@ -1195,12 +1195,12 @@ namespace TLCEditor
                     if (TLCPlate.dSpotTempNum == 0)
                     {
                         String sTemp = aNode.Attributes[XML_SPOT_MAX_TEMPNUM].Value;
-                        int ad = Convert.ToInt32(sTemp);
-                        if (ad < SPOT_TEMP_NUM)
+                        int nTempNum = Convert.ToInt32(sTemp);
+                        if (nTempNum < SPOT_TEMP_NUM)
                         {
-                            ad = SPOT_TEMP_NUM;
+                            nTempNum = SPOT_TEMP_NUM;
                         }
-                        TLCPlate.dSpotTempNum = ad;
+                        TLCPlate.dSpotTempNum = nTempNum;
                     }
                 }
                 catch (Exception)
@@ -1315,12 +1315,12 @@ namespace TLCEditor
                     if (TLCPlate.dSpotTempNum == 0)
                     {
                         String sTemp = aNode.Attributes[XML_SPOT_MAX_TEMPNUM].Value;
-                        int ad = Convert.ToInt32(sTemp);
-                        if (ad < SPOT_TEMP_NUM)
+                        int nTempNum = Convert.ToInt32(sTemp);
+                        if (nTempNum < SPOT_TEMP_NUM)
                         {
-                            ad = SPOT_TEMP_NUM;
+                            nTempNum = SPOT_TEMP_NUM;
                         }
-                        TLCPlate.dSpotTempNum = ad;
+                        TLCPlate.dSpotTempNum = nTempNum;
                     }
                 }
                 catch (Exception)
@@ -1854,10 +1854,10 @@ namespace TLCEditor
             {
                 #region Initial
                 XmlDocument xmlDoc = new XmlDocument();
-                XmlNode pram = xmlDoc.CreateNode(XmlNodeType.Element, XML_EL_FILE, "");
+                XmlNode xmlRoot = xmlDoc.CreateNode(XmlNodeType.Element, XML_EL_FILE, "");
                 XmlAttribute xmlAttri = xmlDoc.CreateAttribute(XML_VERSION);
                 xmlAttri.Value = TLCEDITOR_VERSION;
-                pram.Attributes.Append(xmlAttri);
+                xmlRoot.Attributes.Append(xmlAttri);
                 XmlElement pltEle;
                 TLCPlate.sPlatInfo aPlatInfo;
                 System.Collections.Hashtable htSpot;
@@ -1869,7 +1869,7 @@ namespace TLCEditor
 
                 aPlatInfo = TLCPlate.getPlateInfo();
                 pltEle = makePlateXML(xmlDoc, aPlatInfo);
-                pram.AppendChild(pltEle);
+                xmlRoot.AppendChild(pltEle);
                 #endregion
 
                 #region Write Spot List
@@ -1882,7 +1882,7 @@ namespace TLCEditor
                     itemEle = makeSpotXML(xmlDoc, aSpot);
                     pltEle.AppendChild(itemEle);
                 }
-                pram.AppendChild(pltEle);
+                xmlRoot.AppendChild(pltEle);
                 #endregion
 
                 #region Write Lane Info
@@ -1896,10 +1896,10 @@ namespace TLCEditor
                     itemEle = makeLaneXML(xmlDoc, aLaneInfo);
                     pltEle.AppendChild(itemEle);
                 }
-                pram.AppendChild(pltEle);
+                xmlRoot.AppendChild(pltEle);
                 #endregion
 
-                xmlDoc.AppendChild(pram);
+                xmlDoc.AppendChild(xmlRoot);
                 xmlDoc.Save(sFN);
             }
             catch
@@ -3076,16 +3076,16 @@ namespace TLCEditor
         /// </summary>
         private static TLCPlate.sLaneInfo readLaneInfo(XmlNode aNode)
         {
-            TLCPlate.sLaneInfo tmpSpot = new TLCPlate.sLaneInfo();
+            TLCPlate.sLaneInfo tmpLane = new TLCPlate.sLaneInfo();
             try
             {
-                tmpSpot.iLaneNo = Convert.ToInt32(aNode.Attributes[XML_LANE_NO].Value);
-                tmpSpot.sName = aNode.Attributes[XML_LANE_NAME].Value;
+                tmpLane.iLaneNo = Convert.ToInt32(aNode.Attributes[XML_LANE_NO].Value);
+                tmpLane.sName = aNode.Attributes[XML_LANE_NAME].Value;
             }
             catch
             {
             }
-            return tmpSpot;
+            return tmpLane;
         }
         #endregion
     }

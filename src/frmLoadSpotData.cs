@@ -30,7 +30,7 @@ namespace TLCEditor
             int iWidth = dgSpotList.Columns[2].Width;
             TLCSpotBase.drawInfo di = new TLCSpotBase.drawInfo();
             di.bBorder = true; di.bFill = true;
-            di.clrFillColor = Color.Blue; di.clrFradColor = Color.White;
+            di.clrFillColor = Color.Blue; di.clrGradColor = Color.White;
             di.bGradient = true; di.clrBorderColor = Color.Black;
             di.dsDashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
             di.fBorderSize = 2.0f;

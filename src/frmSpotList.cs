@@ -105,7 +105,7 @@ namespace TLCEditor
             dI.bBorder = bB;
             dI.bFill = bF;
             dI.clrFillColor = Color.Blue;
-            dI.clrFradColor = Color.White;
+            dI.clrGradColor = Color.White;
             dI.bGradient = true;
             dI.clrBorderColor = Color.Black;
             dI.dsDashStyle = DashStyle.Solid;
@@ -167,7 +167,7 @@ namespace TLCEditor
                     dI.bBorder = nR == 0 || nR == 2;
                     dI.bFill = nR == 1 || nR == 2;
                     dI.clrFillColor = Color.Blue;
-                    dI.clrFradColor = Color.White;
+                    dI.clrGradColor = Color.White;
                     dI.bGradient = true;
                     dI.clrBorderColor = Color.Black;
                     dI.dsDashStyle = DashStyle.Solid;
@@ -205,11 +205,11 @@ namespace TLCEditor
             // The first comma always exists because the Tag is built with one.
             int nIndex = sValue.IndexOf(',');
 
-            string sRota = sValue.Substring(0, nIndex);
+            string sStyle = sValue.Substring(0, nIndex);
             string sID = sValue.Substring(nIndex + 1);
 
-            bool bB = sRota == "0" || sRota == "2";
-            bool bF = sRota == "1" || sRota == "2";
+            bool bB = sStyle == "0" || sStyle == "2";
+            bool bF = sStyle == "1" || sStyle == "2";
             TLCUtility.setSelectedSpotType(sID, bB, bF);
 
             // Undo state is read only after the type change so that it reflects it.
