@@ -37,28 +37,28 @@ namespace TLCEditor
             TLCUtility.initLineWidthCombox(cbAnnoBorderLineWidth, aPlt.nAnnoBoderWidth);
 
             // Set Solvent combox
-            List<System.Collections.ArrayList> iKey = TLCUtility.splitSolventData(aPlt.sAnnoSolvent);
+            List<System.Collections.ArrayList> lstSolvent = TLCUtility.splitSolventData(aPlt.sAnnoSolvent);
             // Only the first three solvent entries are used and any extra are ignored. With fewer
             // entries, the remaining rows are left as they are. In each entry, index 0 is the
             // solvent and index 1 is the ratio.
-            for (int i = 0; i < iKey.Count; i++)
+            for (int i = 0; i < lstSolvent.Count; i++)
             {
                 switch (i)
                 {
                     case 0:
                         TLCUtility.initSolventCombox(cbSolvent,
-                            iKey[i][0].ToString());
-                        txRadio1.Text = iKey[i][1].ToString();
+                            lstSolvent[i][0].ToString());
+                        txRatio1.Text = lstSolvent[i][1].ToString();
                         break;
                     case 1:
                         TLCUtility.initSolventCombox(cbSolvent2,
-                            iKey[i][0].ToString());
-                        txRadio2.Text = iKey[i][1].ToString();
+                            lstSolvent[i][0].ToString());
+                        txRatio2.Text = lstSolvent[i][1].ToString();
                         break;
                     case 2:
                         TLCUtility.initSolventCombox(cbSolvent3,
-                            iKey[i][0].ToString());
-                        txRadio3.Text = iKey[i][1].ToString();
+                            lstSolvent[i][0].ToString());
+                        txRatio3.Text = lstSolvent[i][1].ToString();
                         break;
                 }
             }
@@ -118,17 +118,17 @@ namespace TLCEditor
             {
 
                 // All three rows are checked before any row is collected into alKey.
-                if (!TLCUtility.chkSolventComboxTextBoxData(cbSolvent.Text, txRadio1.Text)) return;
-                if (!TLCUtility.chkSolventComboxTextBoxData(cbSolvent2.Text, txRadio2.Text)) return;
-                if (!TLCUtility.chkSolventComboxTextBoxData(cbSolvent3.Text, txRadio3.Text)) return;
+                if (!TLCUtility.chkSolventComboxTextBoxData(cbSolvent.Text, txRatio1.Text)) return;
+                if (!TLCUtility.chkSolventComboxTextBoxData(cbSolvent2.Text, txRatio2.Text)) return;
+                if (!TLCUtility.chkSolventComboxTextBoxData(cbSolvent3.Text, txRatio3.Text)) return;
 
                 ArrayList alKey = new ArrayList();
                 TLCUtility.getSolventComboxTextBoxData(
-                        cbSolvent.Text, txRadio1.Text, alKey);
+                        cbSolvent.Text, txRatio1.Text, alKey);
                 TLCUtility.getSolventComboxTextBoxData(
-                        cbSolvent2.Text, txRadio2.Text, alKey);
+                        cbSolvent2.Text, txRatio2.Text, alKey);
                 TLCUtility.getSolventComboxTextBoxData(
-                        cbSolvent3.Text, txRadio3.Text, alKey);
+                        cbSolvent3.Text, txRatio3.Text, alKey);
 
                 if (alKey.Count != 0)
                 {
@@ -264,9 +264,9 @@ namespace TLCEditor
             cbSolvent.Enabled = bChk;
             cbSolvent2.Enabled = bChk;
             cbSolvent3.Enabled = bChk;
-            txRadio1.Enabled = bChk;
-            txRadio2.Enabled = bChk;
-            txRadio3.Enabled = bChk;
+            txRatio1.Enabled = bChk;
+            txRatio2.Enabled = bChk;
+            txRatio3.Enabled = bChk;
         }
 
         private void ckShowDetect_CheckedChanged(object sender, EventArgs e)
@@ -331,9 +331,9 @@ namespace TLCEditor
         private Panel pAnnoBorderColor;
         private Button btAnnoBoderColor;
         private CheckBox ckShowComment;
-        private TextBox txRadio1;
-        private TextBox txRadio3;
-        private TextBox txRadio2;
+        private TextBox txRatio1;
+        private TextBox txRatio3;
+        private TextBox txRatio2;
         private ComboBox cbSolvent3;
         private ComboBox cbSolvent2;
         private TextBox txDateTime;
@@ -370,9 +370,9 @@ namespace TLCEditor
             this.btDateTime = new System.Windows.Forms.Button();
             this.mcDateTime = new System.Windows.Forms.MonthCalendar();
             this.txDateTime = new System.Windows.Forms.TextBox();
-            this.txRadio3 = new System.Windows.Forms.TextBox();
-            this.txRadio2 = new System.Windows.Forms.TextBox();
-            this.txRadio1 = new System.Windows.Forms.TextBox();
+            this.txRatio3 = new System.Windows.Forms.TextBox();
+            this.txRatio2 = new System.Windows.Forms.TextBox();
+            this.txRatio1 = new System.Windows.Forms.TextBox();
             this.ckShowComment = new System.Windows.Forms.CheckBox();
             this.pAnnoBorderColor = new System.Windows.Forms.Panel();
             this.btAnnoBoderColor = new System.Windows.Forms.Button();
@@ -438,9 +438,9 @@ namespace TLCEditor
             this.groupBox1.Controls.Add(this.btDateTime);
             this.groupBox1.Controls.Add(this.mcDateTime);
             this.groupBox1.Controls.Add(this.txDateTime);
-            this.groupBox1.Controls.Add(this.txRadio3);
-            this.groupBox1.Controls.Add(this.txRadio2);
-            this.groupBox1.Controls.Add(this.txRadio1);
+            this.groupBox1.Controls.Add(this.txRatio3);
+            this.groupBox1.Controls.Add(this.txRatio2);
+            this.groupBox1.Controls.Add(this.txRatio1);
             this.groupBox1.Controls.Add(this.ckShowComment);
             this.groupBox1.Controls.Add(this.pAnnoBorderColor);
             this.groupBox1.Controls.Add(this.btAnnoBoderColor);
@@ -507,32 +507,32 @@ namespace TLCEditor
             this.txDateTime.TabIndex = 14;
             this.txDateTime.Enter += new System.EventHandler(this.txDateTime_Enter);
             // 
-            // txRadio3
+            // txRatio3
             // 
-            this.txRadio3.Location = new System.Drawing.Point(327, 96);
-            this.txRadio3.Margin = new System.Windows.Forms.Padding(4);
-            this.txRadio3.MaxLength = 5;
-            this.txRadio3.Name = "txRadio3";
-            this.txRadio3.Size = new System.Drawing.Size(71, 22);
-            this.txRadio3.TabIndex = 6;
+            this.txRatio3.Location = new System.Drawing.Point(327, 96);
+            this.txRatio3.Margin = new System.Windows.Forms.Padding(4);
+            this.txRatio3.MaxLength = 5;
+            this.txRatio3.Name = "txRatio3";
+            this.txRatio3.Size = new System.Drawing.Size(71, 22);
+            this.txRatio3.TabIndex = 6;
             // 
-            // txRadio2
+            // txRatio2
             // 
-            this.txRadio2.Location = new System.Drawing.Point(327, 68);
-            this.txRadio2.Margin = new System.Windows.Forms.Padding(4);
-            this.txRadio2.MaxLength = 5;
-            this.txRadio2.Name = "txRadio2";
-            this.txRadio2.Size = new System.Drawing.Size(71, 22);
-            this.txRadio2.TabIndex = 4;
+            this.txRatio2.Location = new System.Drawing.Point(327, 68);
+            this.txRatio2.Margin = new System.Windows.Forms.Padding(4);
+            this.txRatio2.MaxLength = 5;
+            this.txRatio2.Name = "txRatio2";
+            this.txRatio2.Size = new System.Drawing.Size(71, 22);
+            this.txRatio2.TabIndex = 4;
             // 
-            // txRadio1
+            // txRatio1
             // 
-            this.txRadio1.Location = new System.Drawing.Point(327, 38);
-            this.txRadio1.Margin = new System.Windows.Forms.Padding(4);
-            this.txRadio1.MaxLength = 5;
-            this.txRadio1.Name = "txRadio1";
-            this.txRadio1.Size = new System.Drawing.Size(71, 22);
-            this.txRadio1.TabIndex = 2;
+            this.txRatio1.Location = new System.Drawing.Point(327, 38);
+            this.txRatio1.Margin = new System.Windows.Forms.Padding(4);
+            this.txRatio1.MaxLength = 5;
+            this.txRatio1.Name = "txRatio1";
+            this.txRatio1.Size = new System.Drawing.Size(71, 22);
+            this.txRatio1.TabIndex = 2;
             // 
             // ckShowComment
             // 

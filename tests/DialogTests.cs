@@ -55,7 +55,7 @@ namespace TLCEditor.Tests
                 TestApp.answer(() => click(f, "mnAnnoProp"), frm =>
                 {
                     TestApp.get<ComboBox>(frm, "cbSolvent").Text = "Hexane";
-                    TestApp.get<TextBox>(frm, "txRadio1").Text = "3";
+                    TestApp.get<TextBox>(frm, "txRatio1").Text = "3";
                     TestApp.get<TextBox>(frm, "txUser").Text = "Bob";
                     TestApp.get<Button>(frm, "btOk").PerformClick();
                 });
