@@ -7,7 +7,7 @@ using Xunit;
 namespace TLCEditor.Tests
 {
     /// <summary>
-    /// J15 annotation, J16 spot properties, J17 plate properties, J18 toolbar.
+    /// The annotation, the spot and plate property dialogs and the toolbar.
     /// </summary>
     public class DialogTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace TLCEditor.Tests
 {
     /// <summary>
-    /// J3 drags on the plate, J4 spot commands, J5 lane commands, J6 the lists, J7 undo.
+    /// Drags on the plate, spot and lane commands, the lists and undo.
     /// </summary>
     public class EditTests
     {

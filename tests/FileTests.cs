@@ -11,7 +11,7 @@ using Xunit;
 namespace TLCEditor.Tests
 {
     /// <summary>
-    /// J12 files, J13 export, J14 print.
+    /// Files, export and print.
     /// </summary>
     public class FileTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace TLCEditor.Tests
 {
     /// <summary>
-    /// J8 spot style tools, J9 copy and paste, J10 templates, J11 shape import.
+    /// Spot style tools, copy and paste, templates and shape import.
     /// </summary>
     public class SpotStyleTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace TLCEditor.Tests
 {
     /// <summary>
-    /// J1 start, J2 view and select, J19 about and licence, J20 window position.
+    /// Start, view and select, about and licence, and the window position.
     /// </summary>
     public class StartTests
     {
