@@ -1529,8 +1529,6 @@ namespace TLCEditor
 
             Rectangle LableRect = getLabelRect(s.sLabel);
 
-            Rectangle drawRect =  getLabelRect(sLabel);
-
             int iLaxisL = LableRect.Left;
             int iLaxisT = LableRect.Top;
 
@@ -1546,7 +1544,7 @@ namespace TLCEditor
                 iLaxisL = iL;
                 iLaxisT = iT + (19 - LableRect.Height) / 2;
 
-                spotL = iLaxisL + drawRect.Width;
+                spotL = iLaxisL + LableRect.Width;
                 spotT = iT + TOP_MARGIN_INLIST;
             }
 

@@ -2398,8 +2398,7 @@ namespace TLCEditor
                     int idx = (int)hToolBarsSeq[sName];
                     aDvList[0, idx].Value = sName;
                     aDvList[1, idx].Value = item.Image;
-                    string sTooltip = item.ToolTipText;
-                    aDvList[2, idx].Value = sTooltip;
+                    aDvList[2, idx].Value = item.ToolTipText;
                     aDvList[3, idx].Value = hToolBars[sName];
                 }
             }
@@ -3034,7 +3033,7 @@ namespace TLCEditor
             cbBox.DropDownStyle = ComboBoxStyle.DropDownList;
 
             // Offers 10, 15, 20, 25 and 30. An sDef not in this list leaves nothing selected.
-            for (int i = 10; i <= 30; i += 5)
+            for (int i = SPOT_TEMP_NUM; i <= 30; i += 5)
             {
                 cbBox.Items.Add(i.ToString());
             }
