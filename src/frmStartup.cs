@@ -165,7 +165,7 @@ namespace TLCEditor
                     {
                         // Copy or reload failures show a message. The dialog stays open and the
                         // labels keep their old values.
-                        MessageBox.Show(ex.Message.Trim(), TLCUtility.getAppName(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(ex.Message.ToString().Trim(), TLCUtility.getAppName(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
